@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using BulkSmsDesktop.WebService;
+using BulkSmsDesktop.WebMethodsPHP;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;

@@ -976,5 +976,47 @@ namespace BulkSmsDesktop
 
         }
 
+        /// <summary>
+        /// Resets the group form the same way: no contacts, no type, no message and no schedule.
+        /// </summary>
+        private void ResetGroup()
+        {
+            ddgrpMsgType.SelectedItem = " --- Select ---";
+            ddgrpGMT.SelectedItem = " --- Select GMT ---";
+            lblgrpmsgcnt.Visible = false;
+            lblgrpmsgcnt.Text = "";
+            txtgrpContName.Text = "";
+            txtGrpWap.Text = "";
+            txtgrpMsg.Text = "";
+            txtgrpMsg.Enabled = false;
+
+            checkBox3.Checked = false;
+            dtgrpDate.Enabled = false;
+            ddgrpGMT.Enabled = false;
+            dtgrpTime.Enabled = false;
+            dtgrpDate.Value = System.DateTime.Now;
+            dtgrpTime.Value = System.DateTime.Now;
+
+            if (Utilities.SenderDetail == "0")
+            {
+                ddGrpSender.Text = "";
+            }
+            else if (Utilities.SenderDetail == "1")
+            {
+                if (ddGrpSender.DropDownStyle == ComboBoxStyle.Simple)
+                {
+                    ddGrpSender.Text = "";
+                }
+                else
+                {
+                    ddGrpSender.SelectedIndex = 0;
+                }
+            }
+            else if (Utilities.SenderDetail == "2")
+            {
+                ddGrpSender.SelectedIndex = 0;
+            }
+        }
+
     }
 }
