@@ -680,6 +680,210 @@ namespace BulkSmsDesktop
 
         #endregion
 
+        #region Single
+
+        private void cbMsgtype_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string type = cbMsgtype.SelectedItem.ToString();
+            txtSnglWap.Visible = type == "Wap Push";
+            lblSnglWap.Visible = type == "Wap Push";
+            txtMsg.Enabled = type != " --- Select ---";
+            // As on the group tab, Unicode text comes from the converter and is read-only.
+            txtMsg.ReadOnly = type == "Unicode" || type == "Unicode Flash";
+            txtSnglWap.Text = "";
+            txtMsg.Text = "";
+            if (type == "Text")
+            {
+                MessageType = Utilities.textMessage;
+            }
+            else if (type == "Flash")
+            {
+                MessageType = Utilities.flashMessage;
+            }
+            else if (type == "Wap Push")
+            {
+                MessageType = Utilities.WapPushMessage;
+            }
+            else if (txtMsg.ReadOnly)
+            {
+                Utilities.MsgFormat = "Single";
+                unicodeData UniData = new unicodeData();
+                UniData.ShowDialog();
+                MessageType = type == "Unicode" ? Utilities.unicodeMessage : Utilities.unicodeFlashMessage;
+                txtMsg.Text = Utilities.UnicodeMessage;
+            }
+        }
+
+        /// <summary>
+        /// Counts the parts by the group tab's rules: text and flash 160 in one part, else 153 a
+        /// part; Wap Push, with the link less its scheme, 113, then 122, then 128 a part; Unicode
+        /// as the converter counted it.
+        /// </summary>
+        private void txtMsg_TextChanged(object sender, EventArgs e)
+        {
+            string type = cbMsgtype.SelectedItem.ToString();
+            string url = type == "Wap Push" ? txtSnglWap.Text.Replace("http://", "").Replace("https://", "") : "";
+            int length = Utilities.charCount(txtMsg.Text + url);
+            int count = 1;
+            if (Utilities.AllowTagLine == "2" && !txtMsg.ReadOnly)
+            {
+                txtMsg.MaxLength = (type == "Wap Push" ? 113 - url.Length : 160) - Utilities.TagLine.Length;
+            }
+            if (txtMsg.ReadOnly)
+            {
+                length = Utilities.UnicodeMessageLength;
+                count = Utilities.UnicodeMessageCount;
+            }
+            else if (type == "Wap Push" && length > 113)
+            {
+                count = length <= 235 ? 2 : 2 + (length - 235 + 127) / 128;
+            }
+            else if (type != "Wap Push" && length > 160)
+            {
+                count = (length + 152) / 153;
+            }
+            messageCount.Visible = txtMsg.Enabled;
+            messageCount.Text = length + " : " + count + " SMS Message(s)";
+            Utilities.msgCount = count.ToString();
+        }
+
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!checkBox1.Checked)
+            {
+                ddGMT.SelectedItem = " --- Select GMT ---";
+            }
+            ddDate.Enabled = checkBox1.Checked;
+            ddTime.Enabled = checkBox1.Checked;
+            ddGMT.Enabled = checkBox1.Checked;
+        }
+
+        private void BtnSend_Click(object sender, EventArgs e)
+        {
+            bool IsMatch = Regex.IsMatch(txtSnglWap.Text, @"(http|https)://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
+
+            if (txtMobileNo.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("Please Enter Destination Mobile Number.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (ddSender.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("Please Enter Sender.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (Utilities.validateSender(ddSender.Text.Trim()) == false)
+            {
+                MessageBox.Show("Please Enter Valid Sender.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (cbMsgtype.SelectedItem.ToString() == " --- Select ---")
+            {
+                MessageBox.Show("Please Select Message Type.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (txtSnglWap.Text.Trim().Length == 0 && MessageType == 5)
+            {
+                MessageBox.Show("Please Enter Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (!IsMatch && MessageType == 5)
+            {
+                MessageBox.Show("Please Enter Valid Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (txtMsg.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("Please Enter Message.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (ddGMT.SelectedItem.ToString() == " --- Select GMT ---" && checkBox1.Checked)
+            {
+                MessageBox.Show("Please Select GMT.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                try
+                {
+                    string schedule = checkBox1.Checked ? "1" : "0";
+                    string gmtPart = checkBox1.Checked ? ddGMT.SelectedItem.ToString().Substring(4, 6) : "";
+                    string combDate = checkBox1.Checked ? ddDate.Value.ToShortDateString() + " " + ddTime.Value.ToShortTimeString() : "";
+                    string msg = (Utilities.AllowTagLine == "2" || Utilities.AllowTagLine == "3") ? txtMsg.Text + Utilities.TagLine : txtMsg.Text;
+                    string wap = MessageType == 5 ? txtSnglWap.Text : "";
+
+                    string result = Utilities.SendGroupSms(wap, "single", ddSender.Text.Trim(), txtMobileNo.Text.Trim(), msg, MessageType.ToString(), Utilities.msgCount, schedule, gmtPart, combDate);
+                    Response = result.Contains("-") ? result.Substring(result.IndexOf('-') + 1) : result;
+                    switch (Response.Trim())
+                    {
+                        case "1701":
+                            MessageBox.Show(schedule == "0" ? "Message Sent Successfully!!!" : "Message Scheduled Successfully!!!", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            break;
+                        case "1025":
+                            MessageBox.Show("1025 : Can Not Send Message Insufficient Credit ", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        case "1706":
+                            MessageBox.Show("1706 : Can Not Send Message Invalid Contact Number", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        case "1707":
+                            MessageBox.Show("1707 : Can Not Send Message Invalid Sender", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        case "1705":
+                            MessageBox.Show("1705 : Can Not Send Message Invalid Message", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        default:
+                            MessageBox.Show("Message Can Not Be Sent :Service Error :" + result, Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                    }
+                    ResetSingle();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Sender
+
+        private void BtnSavePic_Click(object sender, EventArgs e)
+        {
+            ManageSender("add", "Sender Saved Successfully!!!");
+        }
+
+        private void BtnDelPic_Click(object sender, EventArgs e)
+        {
+            ManageSender("delete", "Sender Deleted Successfully!!!");
+        }
+
+        /// <summary>
+        /// Saves or deletes the sender in the open tab's sender box, then runs the tab's setup
+        /// again so that the list shows the change.
+        /// </summary>
+        private void ManageSender(string mode, string done)
+        {
+            string tab = SendSmsTab.SelectedTab.Text;
+            ComboBox senderBox = tab == "Bulk SMS" ? ddBulkSender : (tab == "Group SMS" ? ddGrpSender : ddSender);
+            if (Utilities.validateSender(senderBox.Text.Trim()) == false)
+            {
+                MessageBox.Show("Please Enter Valid Sender.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            try
+            {
+                string result = new BulkSmsDesktop.WebMethodsPHP.RSmsPlus_desktop().manageSender(Utilities.EncryptedUName, Utilities.EncryptedPwd, mode, "2", senderBox.Text.Trim());
+                if (result == "1701")
+                {
+                    MessageBox.Show(done, Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    MessageBox.Show(result == "1707" ? "1707 : Invalid Sender" : "Service Error :" + result, Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                SendSmsTab_Click(SendSmsTab, EventArgs.Empty);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        #endregion
+
         /// <summary>
         /// Builds an uppercase hex string from each UTF-16 char with no padding or separator. For
         /// "Hi" the result is "4869". Chars below 0x10 give one digit and others up to four, so the

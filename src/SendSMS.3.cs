@@ -51,10 +51,7 @@ namespace BulkSmsDesktop
                     {
                         i++;
                     }
-                    // Utilities.msgCount is written only in this over-160 branch.
                     lblgrpmsgcnt.Text = strlenth + " : " + i + " SMS Message(s)";
-                    
-                    Utilities.msgCount = i.ToString();
                 }
                 else
                     if (strlenth == 0)
@@ -63,6 +60,8 @@ namespace BulkSmsDesktop
                     }
                     else
                         lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
+                // The count sent is the one shown, a single part included.
+                Utilities.msgCount = (strlenth > 160 ? i : 1).ToString();
 
             }
             else if(ddgrpMsgType.SelectedItem.ToString() == "Flash")
@@ -92,8 +91,6 @@ namespace BulkSmsDesktop
                         i++;
                     }
                     lblgrpmsgcnt.Text = strlenth + " : " + i + " SMS Message(s)";
-                    
-                    Utilities.msgCount = i.ToString();
                 }
                 else
                     if (strlenth == 0)
@@ -102,6 +99,7 @@ namespace BulkSmsDesktop
                     }
                     else
                         lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
+                Utilities.msgCount = (strlenth > 160 ? i : 1).ToString();
             }
             else if(ddgrpMsgType.SelectedItem.ToString() == "Arabic")
             {
@@ -227,8 +225,8 @@ namespace BulkSmsDesktop
                         }
 
                     }
-                    // The Wap Push count only updates the label; msgCount is not touched.
                     lblgrpmsgcnt.Text = val + " : " + i + " SMS Message(s)";
+                    Utilities.msgCount = i.ToString();
                 }
                 else
                 {
@@ -286,6 +284,7 @@ namespace BulkSmsDesktop
 
                     }
                     lblgrpmsgcnt.Text = val + " : " + i + " SMS Message(s)";
+                    Utilities.msgCount = i.ToString();
                 }
             }
         }

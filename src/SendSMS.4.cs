@@ -284,6 +284,7 @@ namespace BulkSmsDesktop
                         }
 
                         lblBulkMsgCnt.Text = _count + " : " + count + " SMS Message(s)";
+                        Utilities.msgCount = count.ToString();
                     }
                     else
                     {
@@ -334,6 +335,7 @@ namespace BulkSmsDesktop
                         }
 
                         lblBulkMsgCnt.Text = _count + " : " + count + " SMS Message(s)";
+                        Utilities.msgCount = count.ToString();
 
                     }   
                 }
@@ -396,9 +398,6 @@ namespace BulkSmsDesktop
                         }
 
                         lblBulkMsgCnt.Text = _count + " : " + _count2 + " SMS Message(s)";
-                        // msgCount is set only for multi-part text. A single part leaves the last
-                        // value in place.
-                        Utilities.msgCount = _count2.ToString();
                     }
                     else
                     {
@@ -409,6 +408,8 @@ namespace BulkSmsDesktop
                         else
                             lblBulkMsgCnt.Text = _count + " : 1 SMS Message(s)";
                     }   
+                    // The count sent is the one shown, a single part included.
+                    Utilities.msgCount = (_count > 160 ? _count2 : 1).ToString();
                 }
                 else
                 {
@@ -859,6 +860,53 @@ namespace BulkSmsDesktop
             reader.Close();
 
         }
+        /// <summary>
+        /// Sets the bulk message type as ddgrpMsgType_SelectedIndexChanged does for the group tab.
+        /// Unicode text comes from the converter; Wap Push shows its link box, unless the link
+        /// comes from a personalised file.
+        /// </summary>
+        private void ddBulkMsgType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string type = ddBulkMsgType.SelectedItem.ToString();
+            bool showWap = type == "Wap Push" && Utilities.PersonaliseFlag == "0";
+            txtWap.Text = "";
+            txtWap.Visible = showWap;
+            lblWap.Visible = showWap;
+            // Rows move up to make room for the link at the old message-type position.
+            lblPersonalise.Location = new System.Drawing.Point(55, showWap ? 14 : 38);
+            chkPersonalise.Location = new System.Drawing.Point(156, showWap ? 16 : 40);
+            lblBulkMsgType.Location = new System.Drawing.Point(55, showWap ? 38 : 63);
+            ddBulkMsgType.Location = new System.Drawing.Point(156, showWap ? 36 : 60);
+            // A personalised message is typed once its file has passed the check.
+            txtBulkMsg.Enabled = type != "--- Select ---" && (Utilities.PersonaliseFlag == "0" || txtupload.Text != "");
+            txtBulkMsg.ReadOnly = type == "Unicode" || type == "Unicode Flash";
+            if (type == "Text")
+            {
+                MessageType = Utilities.textMessage;
+            }
+            else if (type == "Flash")
+            {
+                MessageType = Utilities.flashMessage;
+            }
+            else if (type == "Wap Push")
+            {
+                MessageType = Utilities.WapPushMessage;
+            }
+            else if (txtBulkMsg.ReadOnly)
+            {
+                MessageType = type == "Unicode" ? Utilities.unicodeMessage : Utilities.unicodeFlashMessage;
+            }
+            txtBulkMsg.Text = "";
+            if (txtBulkMsg.ReadOnly)
+            {
+                Utilities.MsgFormat = "Bulk";
+                Utilities.UnicodeMessageLength = 0;
+                unicodeData UniData = new unicodeData();
+                UniData.ShowDialog();
+                txtBulkMsg.Text = Utilities.UnicodeMessage;
+            }
+        }
+
         private void btnBulkReset_Click(object sender, EventArgs e)
         {
             ResetBulk();
@@ -898,7 +946,7 @@ namespace BulkSmsDesktop
 
             // How the sender is cleared depends on SenderDetail. "0" and a Simple-style combo
             // clear free text, the others go back to the first list item. Any other value leaves
-            // the sender as it is. SelectedIndex 0 needs at least one item.
+            // the sender as it is. A list left empty (no saved senders) is only cleared.
             if (Utilities.SenderDetail == "0")
             {
                 ddBulkSender.Text = "";
@@ -916,7 +964,7 @@ namespace BulkSmsDesktop
             }
             else if (Utilities.SenderDetail == "2")
             {
-                ddBulkSender.SelectedIndex = 0;
+                ddBulkSender.SelectedIndex = ddBulkSender.Items.Count > 0 ? 0 : -1;
             }
 
 
@@ -971,7 +1019,7 @@ namespace BulkSmsDesktop
             }
             else if (Utilities.SenderDetail == "2")
             {
-                ddSender.SelectedIndex = 0;
+                ddSender.SelectedIndex = ddSender.Items.Count > 0 ? 0 : -1;
             }
 
         }
@@ -1014,7 +1062,7 @@ namespace BulkSmsDesktop
             }
             else if (Utilities.SenderDetail == "2")
             {
-                ddGrpSender.SelectedIndex = 0;
+                ddGrpSender.SelectedIndex = ddGrpSender.Items.Count > 0 ? 0 : -1;
             }
         }
 

@@ -41,6 +41,7 @@ namespace BulkSmsDesktop
             this.ddGMT = new System.Windows.Forms.ComboBox();
             this.ddDate = new System.Windows.Forms.DateTimePicker();
             this.ddTime = new System.Windows.Forms.DateTimePicker();
+            this.BtnSend = new System.Windows.Forms.Button();
             this.BtnReset = new System.Windows.Forms.Button();
             this.lblPersonalise = new System.Windows.Forms.Label();
             this.chkPersonalise = new System.Windows.Forms.CheckBox();
@@ -132,6 +133,7 @@ namespace BulkSmsDesktop
             this.tabSingle.Controls.Add(this.ddGMT);
             this.tabSingle.Controls.Add(this.ddDate);
             this.tabSingle.Controls.Add(this.ddTime);
+            this.tabSingle.Controls.Add(this.BtnSend);
             this.tabSingle.Controls.Add(this.BtnReset);
             this.tabSingle.Location = new System.Drawing.Point(4, 24);
             this.tabSingle.Name = "tabSingle";
@@ -250,6 +252,7 @@ namespace BulkSmsDesktop
             this.BtnSavePic.TabIndex = 4;
             this.BtnSavePic.Text = "+";
             this.BtnSavePic.UseVisualStyleBackColor = true;
+            this.BtnSavePic.Click += new System.EventHandler(this.BtnSavePic_Click);
             // 
             // BtnDelPic
             // 
@@ -259,6 +262,7 @@ namespace BulkSmsDesktop
             this.BtnDelPic.TabIndex = 5;
             this.BtnDelPic.Text = "-";
             this.BtnDelPic.UseVisualStyleBackColor = true;
+            this.BtnDelPic.Click += new System.EventHandler(this.BtnDelPic_Click);
             // 
             // lblMsgType
             // 
@@ -283,6 +287,7 @@ namespace BulkSmsDesktop
             this.cbMsgtype.Name = "cbMsgtype";
             this.cbMsgtype.Size = new System.Drawing.Size(230, 21);
             this.cbMsgtype.TabIndex = 7;
+            this.cbMsgtype.SelectedIndexChanged += new System.EventHandler(this.cbMsgtype_SelectedIndexChanged);
             // 
             // lblSnglWap
             // 
@@ -317,6 +322,7 @@ namespace BulkSmsDesktop
             this.txtMsg.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtMsg.Size = new System.Drawing.Size(230, 70);
             this.txtMsg.TabIndex = 11;
+            this.txtMsg.TextChanged += new System.EventHandler(this.txtMsg_TextChanged);
             // 
             // messageCount
             // 
@@ -335,6 +341,7 @@ namespace BulkSmsDesktop
             this.checkBox1.TabIndex = 13;
             this.checkBox1.Text = "Schedule";
             this.checkBox1.UseVisualStyleBackColor = true;
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
             // 
             // ddGMT
             // 
@@ -371,12 +378,22 @@ namespace BulkSmsDesktop
             this.ddTime.Size = new System.Drawing.Size(110, 21);
             this.ddTime.TabIndex = 16;
             // 
+            // BtnSend
+            // 
+            this.BtnSend.Location = new System.Drawing.Point(165, 312);
+            this.BtnSend.Name = "BtnSend";
+            this.BtnSend.Size = new System.Drawing.Size(75, 25);
+            this.BtnSend.TabIndex = 17;
+            this.BtnSend.Text = "Send";
+            this.BtnSend.UseVisualStyleBackColor = true;
+            this.BtnSend.Click += new System.EventHandler(this.BtnSend_Click);
+            // 
             // BtnReset
             // 
             this.BtnReset.Location = new System.Drawing.Point(246, 312);
             this.BtnReset.Name = "BtnReset";
             this.BtnReset.Size = new System.Drawing.Size(75, 25);
-            this.BtnReset.TabIndex = 17;
+            this.BtnReset.TabIndex = 18;
             this.BtnReset.Text = "Reset";
             this.BtnReset.UseVisualStyleBackColor = true;
             this.BtnReset.Click += new System.EventHandler(this.BtnReset_Click);
@@ -415,6 +432,7 @@ namespace BulkSmsDesktop
             this.ddBulkMsgType.Name = "ddBulkMsgType";
             this.ddBulkMsgType.Size = new System.Drawing.Size(226, 21);
             this.ddBulkMsgType.TabIndex = 3;
+            this.ddBulkMsgType.SelectedIndexChanged += new System.EventHandler(this.ddBulkMsgType_SelectedIndexChanged);
             // 
             // lblWap
             // 
@@ -504,6 +522,7 @@ namespace BulkSmsDesktop
             this.BtnBulkSavePic.TabIndex = 13;
             this.BtnBulkSavePic.Text = "+";
             this.BtnBulkSavePic.UseVisualStyleBackColor = true;
+            this.BtnBulkSavePic.Click += new System.EventHandler(this.BtnSavePic_Click);
             // 
             // BtnBulkDelPic
             // 
@@ -513,6 +532,7 @@ namespace BulkSmsDesktop
             this.BtnBulkDelPic.TabIndex = 14;
             this.BtnBulkDelPic.Text = "-";
             this.BtnBulkDelPic.UseVisualStyleBackColor = true;
+            this.BtnBulkDelPic.Click += new System.EventHandler(this.BtnDelPic_Click);
             // 
             // lblBulkMessage
             // 
@@ -695,6 +715,7 @@ namespace BulkSmsDesktop
             this.BtnGrpSavePic.TabIndex = 7;
             this.BtnGrpSavePic.Text = "+";
             this.BtnGrpSavePic.UseVisualStyleBackColor = true;
+            this.BtnGrpSavePic.Click += new System.EventHandler(this.BtnSavePic_Click);
             // 
             // BtnGrpDelPic
             // 
@@ -704,6 +725,7 @@ namespace BulkSmsDesktop
             this.BtnGrpDelPic.TabIndex = 8;
             this.BtnGrpDelPic.Text = "-";
             this.BtnGrpDelPic.UseVisualStyleBackColor = true;
+            this.BtnGrpDelPic.Click += new System.EventHandler(this.BtnDelPic_Click);
             // 
             // lblGrpMsgType
             // 
@@ -882,6 +904,7 @@ namespace BulkSmsDesktop
         private System.Windows.Forms.ComboBox ddGMT;
         private System.Windows.Forms.DateTimePicker ddDate;
         private System.Windows.Forms.DateTimePicker ddTime;
+        private System.Windows.Forms.Button BtnSend;
         private System.Windows.Forms.Button BtnReset;
         private System.Windows.Forms.Label lblPersonalise;
         private System.Windows.Forms.CheckBox chkPersonalise;
