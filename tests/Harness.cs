@@ -117,14 +117,16 @@ namespace BulkSmsDesktop.Tests
         public readonly Form Main = new MainForm();
         public readonly List<string> Seen = new List<string>();
 
-        public Ui()
+        public Ui(params Action<Form>[] answers)
         {
-            Run(() => { Main.Show(); Application.DoEvents(); });
+            Run(() => { Main.Show(); Application.DoEvents(); }, answers);
         }
 
         public T Get<T>(string name) where T : Control
         {
-            return (T)Main.Controls.Find(name, true).Single();
+            var found = Main.Controls.Find(name, true);
+            Assert.True(found.Length == 1, name + " found " + found.Length);
+            return (T)found[0];
         }
 
         public static T Field<T>(object owner, string name)
@@ -138,14 +140,14 @@ namespace BulkSmsDesktop.Tests
         }
 
         /// <summary>Selects a Send SMS tab and raises its Click, as a click on the tab does.</summary>
-        public void Tab(string text)
+        public void Tab(string text, params Action<Form>[] answers)
         {
             var tabs = Get<TabControl>("SendSmsTab");
             Run(() =>
             {
                 tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == text);
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tabs, new object[] { EventArgs.Empty });
-            });
+            }, answers);
         }
 
         public void Click(string name, params Action<Form>[] answers)
@@ -173,7 +175,7 @@ namespace BulkSmsDesktop.Tests
         public void Run(Action action, params Action<Form>[] answers)
         {
             var queue = new Queue<Action<Form>>(answers);
-            var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>()) { Main };
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -189,7 +191,10 @@ namespace BulkSmsDesktop.Tests
                 }
                 else
                 {
-                    queue.Dequeue()(form);
+                    // Answered from the form's own loop, so that the timer is free to answer a
+                    // box that the answer itself raises.
+                    Action<Form> answer = queue.Dequeue();
+                    form.BeginInvoke((Action)(() => answer(form)));
                 }
             };
             timer.Start();
