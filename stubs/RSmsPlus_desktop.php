@@ -87,18 +87,15 @@ class RSmsPlusStub
 
     public function sendBulkMessage($personalise, $user, $pwd, $wapurl, $fileData, $sender, $msgType, $msg, $msgCount, $schedule, $GMT, $dateTime, $tHead)
     {
-        $xml = @simplexml_load_string($fileData);
-        if ($xml === false) {
-            return '1706';
-        }
+        // The client writes the values raw into the XML, so it is read by its elements, not
+        // with an XML parser.
         $messages = [];
         if ($personalise == '1') {
             $tags = explode('||', $tHead);
-            foreach ($xml->Data as $data) {
-                $values = [];
-                foreach ($data->children() as $cell) {
-                    $values[] = (string)$cell;
-                }
+            preg_match_all('#<Data>(.*?)</Data>#s', $fileData, $rows);
+            foreach ($rows[1] as $row) {
+                preg_match_all('#<([^/>]+)>(.*?)</\1>#s', $row, $cells);
+                $values = $cells[2];
                 // Each [Column] takes this row's value; Unicode text is filled once decoded.
                 $text = $this->text($msgType, $msg);
                 foreach ($tags as $i => $tag) {
@@ -108,8 +105,9 @@ class RSmsPlusStub
             }
         } else {
             $text = $this->text($msgType, $msg);
-            foreach ($xml->sMobile as $mobile) {
-                $messages[] = [trim((string)$mobile->number), $text, $wapurl];
+            preg_match_all('#<number>(.*?)</number>#s', $fileData, $numbers);
+            foreach ($numbers[1] as $number) {
+                $messages[] = [trim($number), $text, $wapurl];
             }
         }
         $result = $this->send($user, $pwd, $sender, $msgType, $messages, $msgCount, $schedule, $GMT, $dateTime);
