@@ -50,6 +50,10 @@ namespace BulkSmsDesktop.Tests
                 Assert.Equal("200 : 2 SMS Message(s)", ui.Get<Label>("lblgrpmsgcnt").Text);
                 ui.Get<TextBox>("txtgrpMsg").Text = "short";
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
+                Fill(ui, 1, "INFO", "Flash", new string('f', 320));
+                Assert.Equal("320 : 3 SMS Message(s)", ui.Get<Label>("lblgrpmsgcnt").Text);
+                ui.Get<TextBox>("txtgrpMsg").Text = "short";
+                ui.Click("btnGrpMsgSubmit", Ui.Ok);
 
                 Fill(ui, 1, "INFO", "Wap Push", "");
                 ui.Get<TextBox>("txtGrpWap").Text = "http://example.com/offer";
@@ -57,8 +61,9 @@ namespace BulkSmsDesktop.Tests
                 Assert.Equal("117 : 2 SMS Message(s)", ui.Get<Label>("lblgrpmsgcnt").Text);
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
 
-                Assert.Equal(new[] { "1", "2" }, Stub.Outbox().Select(m => m[3]));
-                Assert.Equal("http://example.com/offer", Stub.Outbox()[1][5]);
+                Assert.Equal(new[] { "1", "1", "2" }, Stub.Outbox().Select(m => m[3]));
+                Assert.Equal(new[] { "0", "1", "5" }, Stub.Outbox().Select(m => m[2]));
+                Assert.Equal("http://example.com/offer", Stub.Outbox()[2][5]);
             }
         }
 
