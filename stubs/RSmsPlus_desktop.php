@@ -89,6 +89,7 @@ class RSmsPlusStub
     {
         // The client writes the values raw into the XML, so it is read by its elements, not
         // with an XML parser.
+        $text = $this->text($msgType, $msg);
         $messages = [];
         if ($personalise == '1') {
             $tags = explode('||', $tHead);
@@ -97,14 +98,13 @@ class RSmsPlusStub
                 preg_match_all('#<([^/>]+)>(.*?)</\1>#s', $row, $cells);
                 $values = $cells[2];
                 // Each [Column] takes this row's value; Unicode text is filled once decoded.
-                $text = $this->text($msgType, $msg);
+                $filled = $text;
                 foreach ($tags as $i => $tag) {
-                    $text = $text === null ? null : str_replace('[' . $tag . ']', $values[$i] ?? '', $text);
+                    $filled = $filled === null ? null : str_replace('[' . $tag . ']', $values[$i] ?? '', $filled);
                 }
-                $messages[] = [$values[0], $text, $msgType == '5' ? ($values[1] ?? '') : $wapurl];
+                $messages[] = [$values[0], $filled, $msgType == '5' ? ($values[1] ?? '') : $wapurl];
             }
         } else {
-            $text = $this->text($msgType, $msg);
             preg_match_all('#<number>(.*?)</number>#s', $fileData, $numbers);
             foreach ($numbers[1] as $number) {
                 $messages[] = [trim($number), $text, $wapurl];

@@ -20,7 +20,7 @@ namespace BulkSmsDesktop.Tests
     public class UiCollection : ICollectionFixture<Stub> { }
 
     /// <summary>
-    /// The stand-in web service in stubs/, served by php on the port that App.config names, with
+    /// The stand-in web service in stubs/, served by php on the tests' own port, with
     /// its state in a fresh folder.
     /// </summary>
     public class Stub : IDisposable
@@ -39,8 +39,7 @@ namespace BulkSmsDesktop.Tests
                 .GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
             settings["BulkSmsDesktop_WebMethodsPHP_RSmsPlus_desktop"] = "http://localhost:" + Port + "/RSmsPlus_desktop.php";
             Utilities.WebBrwserUrlPath = "http://localhost:" + Port + "/";
-            int port = Port;
-            var psi = new ProcessStartInfo("php", "-S 127.0.0.1:" + port + " -t \"" + Path.Combine(Root, "stubs") + "\"")
+            var psi = new ProcessStartInfo("php", "-S 127.0.0.1:" + Port + " -t \"" + Path.Combine(Root, "stubs") + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -54,7 +53,7 @@ namespace BulkSmsDesktop.Tests
             php.BeginErrorReadLine();
             for (int i = 0; i < 100; i++)
             {
-                try { new TcpClient("127.0.0.1", port).Close(); return; }
+                try { new TcpClient("127.0.0.1", Port).Close(); return; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
             throw new Exception("the stand-in web service did not start");
