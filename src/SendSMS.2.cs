@@ -105,10 +105,10 @@ namespace BulkSmsDesktop
                         XmlString = XmlString;
                     }
 
-                    // A value of "0" stands for "nothing available". This branch needs both an XML
-                    // sender list and a header; the branches below cover the cases where one or
-                    // both are "0".
-                    if (XmlString != "0"&& HeaderText!="0")
+                    // A value of "0" stands for "nothing available". This branch needs an XML
+                    // sender list and adds the header unless it is "0"; the branches below cover
+                    // a list of "0".
+                    if (XmlString != "0")
                     {
 
                         DataTable table = new DataTable();
@@ -124,15 +124,16 @@ namespace BulkSmsDesktop
                             table.Columns.Add(col);
                         }
 
-                        // Row order is fixed: the placeholder first, then the header text, then
-                        // one row per sender from the XML.
+                        // Row order is fixed: the placeholder first, then the header text if any,
+                        // then one row per sender from the XML.
                         DataRow selectRow = table.NewRow();
                         selectRow[0] = "--- Select ---";
                         table.Rows.Add(selectRow);
 
                         DataRow headerRow = table.NewRow();
                         headerRow[0] = HeaderText;
-                        table.Rows.Add(headerRow);
+                        if (HeaderText != "0")
+                            table.Rows.Add(headerRow);
 
                         for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                         {

@@ -92,9 +92,9 @@ namespace BulkSmsDesktop
                         {
                             XmlString = strSenders;
                         }
-                        // A header and an XML list are both present. The list becomes the
-                        // placeholder, then the header, then every XML entry in order.
-                        if (XmlString != "0" && HeaderText != "0")
+                        // An XML list is present. The list becomes the placeholder, then the
+                        // header unless it is "0", then every XML entry in order.
+                        if (XmlString != "0")
                         {
 
                             DataTable dtSource1 = new DataTable();
@@ -119,7 +119,8 @@ namespace BulkSmsDesktop
 
                             DataRow RowName1 = dtSource1.NewRow();
                             RowName1[0] = HeaderText;
-                            dtSource1.Rows.Add(RowName1);
+                            if (HeaderText != "0")
+                                dtSource1.Rows.Add(RowName1);
 
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
@@ -309,7 +310,7 @@ namespace BulkSmsDesktop
                         {
                             XmlString = strSenders;
                         }
-                        if (XmlString != "0" && HeaderText != "0")
+                        if (XmlString != "0")
                         {
 
                             DataTable dtSource1 = new DataTable();
@@ -328,7 +329,8 @@ namespace BulkSmsDesktop
                             dtSource1.Rows.Add(RowName);
                             DataRow RowName1 = dtSource1.NewRow();
                             RowName1[0] = HeaderText;
-                            dtSource1.Rows.Add(RowName1);
+                            if (HeaderText != "0")
+                                dtSource1.Rows.Add(RowName1);
 
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
@@ -515,7 +517,7 @@ namespace BulkSmsDesktop
                         {
                             XmlString = strSenders;
                         }
-                        if (XmlString != "0" && HeaderText != "0")
+                        if (XmlString != "0")
                         {
 
                             DataTable dtSource1 = new DataTable();
@@ -534,7 +536,8 @@ namespace BulkSmsDesktop
                             dtSource1.Rows.Add(RowName);
                             DataRow RowName1 = dtSource1.NewRow();
                             RowName1[0] = HeaderText;
-                            dtSource1.Rows.Add(RowName1);
+                            if (HeaderText != "0")
+                                dtSource1.Rows.Add(RowName1);
 
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {

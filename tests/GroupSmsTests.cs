@@ -98,7 +98,7 @@ namespace BulkSmsDesktop.Tests
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
                 Fill(ui, 2, "INFO", "Text", "Hi");
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
-                Stub.SetCredit(2);
+                Stub.SetState("credit", "2");
                 Fill(ui, 0, "INFO", "Text", "Hi");
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
                 Fill(ui, 0, "INFO", "Text", "Hi");

@@ -89,14 +89,17 @@ namespace BulkSmsDesktop.Tests
             Utilities.ImportContName = "";
             Utilities.ImportContNo = "";
             Utilities.UnicodeMessageLength = 0;
+            Utilities.AllowTagLine = "0";
+            Utilities.TagLine = "";
         }
 
-        public static void SetCredit(int credit)
+        /// <summary>Sets one top-level value of the account, given as JSON ("2", "\"\"").</summary>
+        public static void SetState(string key, string json)
         {
             // A first call makes the stand-in copy its seed into the state folder.
             Utilities.GetSender();
             string file = Path.Combine(State, "state.json");
-            File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "\"credit\": \\d+", "\"credit\": " + credit));
+            File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "\"" + key + "\": [^,\\n]+", "\"" + key + "\": " + json));
         }
 
         /// <summary>The accepted messages: number, sender, type, parts, schedule, wap url, text.</summary>

@@ -17,14 +17,20 @@ namespace BulkSmsDesktop.Tests
         [InlineData("0", ComboBoxStyle.Simple, "--- Select ---", false)]
         [InlineData("1", ComboBoxStyle.DropDownList, "--- Select ---|DEMOHEAD|INFO|ALERTS", false)]
         [InlineData("2", ComboBoxStyle.DropDown, "--- Select ---|MyShop|Offers", true)]
-        public void SenderBoxFollowsTheAccountModeOnLoadAndOnEveryTab(string mode, ComboBoxStyle style, string items, bool buttons)
+        // An account with no header ("0") still lists its allowed senders.
+        [InlineData("1", ComboBoxStyle.DropDownList, "--- Select ---|INFO|ALERTS", false, "")]
+        public void SenderBoxFollowsTheAccountModeOnLoadAndOnEveryTab(string mode, ComboBoxStyle style, string items, bool buttons, string header = "DEMOHEAD")
         {
             Stub.Reset(mode);
+            Stub.SetState("header", "\"" + header + "\"");
             using (var ui = new Ui())
             {
-                foreach (var tab in new[] { "Single SMS", "Bulk SMS", "Group SMS" })
+                // The Single SMS box is seen as loaded, then as each tab click rebuilds it.
+                string[] tabs = { "Single SMS", "Bulk SMS", "Group SMS", "Single SMS" };
+                for (int i = 0; i < tabs.Length; i++)
                 {
-                    if (tab != "Single SMS") ui.Tab(tab);
+                    string tab = tabs[i];
+                    if (i > 0) ui.Tab(tab);
                     string prefix = tab == "Single SMS" ? "" : tab == "Bulk SMS" ? "Bulk" : "Grp";
                     var box = ui.Get<ComboBox>("dd" + prefix + "Sender");
                     Assert.Equal(style, box.DropDownStyle);
