@@ -418,9 +418,9 @@ namespace BulkSmsDesktop
                             for (int i = 0; i < TableContact.Columns.Count; i++)
                             {
                                 string strText = arrText[i].ToString();
-                                // Each column name becomes an element name, and each cell value is
-                                // written raw inside it.
-                                tw.WriteRaw("<" + strText.Trim() + ">" + rReader[i].ToString() + "</" + strText.Trim() + ">");
+                                // Each column name becomes an element name, encoded where XML needs
+                                // it, and each cell value is escaped inside it.
+                                tw.WriteRaw("<" + XmlConvert.EncodeLocalName(strText.Trim()) + ">" + System.Security.SecurityElement.Escape(rReader[i].ToString()) + "</" + XmlConvert.EncodeLocalName(strText.Trim()) + ">");
                             }
                             tw.WriteRaw("</Data>");
                         }
@@ -494,7 +494,7 @@ namespace BulkSmsDesktop
                             tw.WriteRaw("<Data>");
                             for (int i = 0; i < TableContact.Columns.Count; i++)
                             {
-                                tw.WriteRaw("<" + arrText[i] + ">" + rReader[i].ToString() + "</" + arrText[i] + ">");
+                                tw.WriteRaw("<" + XmlConvert.EncodeLocalName(arrText[i].ToString()) + ">" + System.Security.SecurityElement.Escape(rReader[i].ToString()) + "</" + XmlConvert.EncodeLocalName(arrText[i].ToString()) + ">");
                             }
                             tw.WriteRaw("</Data>");
                         }

@@ -87,8 +87,7 @@ class RSmsPlusStub
 
     public function sendBulkMessage($personalise, $user, $pwd, $wapurl, $fileData, $sender, $msgType, $msg, $msgCount, $schedule, $GMT, $dateTime, $tHead)
     {
-        // The client writes the values raw into the XML, so it is read by its elements, not
-        // with an XML parser.
+        // The XML is read by its elements, its values unescaped, without php-xml.
         $text = $this->text($msgType, $msg);
         $messages = [];
         if ($personalise == '1') {
@@ -96,7 +95,7 @@ class RSmsPlusStub
             preg_match_all('#<Data>(.*?)</Data>#s', $fileData, $rows);
             foreach ($rows[1] as $row) {
                 preg_match_all('#<([^/>]+)>(.*?)</\1>#s', $row, $cells);
-                $values = $cells[2];
+                $values = array_map(fn($v) => htmlspecialchars_decode($v, ENT_QUOTES | ENT_XML1), $cells[2]);
                 // Each [Column] takes this row's value; Unicode text is filled once decoded.
                 $filled = $text;
                 foreach ($tags as $i => $tag) {

@@ -130,7 +130,8 @@ namespace BulkSmsDesktop.Tests
             {
                 ui.Get<CheckBox>("chkPersonalise").Checked = true;
                 ui.Pick("ddBulkMsgType", "Unicode", Ui.Ok);
-                Browse(ui, Write("people.txt", "Number\tName\n+971501111111\tAli\n"));
+                // Markup characters in a value or a header reach the message as they were typed.
+                Browse(ui, Write("people.txt", "Number\tName\n+971501111111\tAli & Co\n"));
                 ui.Pick("ddBulkMsgType", "Unicode Flash", Ui.Unicode("\u0645\u0631\u062D\u0628\u0627 [Name]", true));
                 ui.Click("BtnBulksmsSend", Ui.Press("btnSend"), Ui.Ok);
 
@@ -138,14 +139,14 @@ namespace BulkSmsDesktop.Tests
                 ui.Get<CheckBox>("chkPersonalise").Checked = true;
                 ui.Pick("ddBulkMsgType", "Wap Push");
                 Assert.False(ui.Get<TextBox>("txtWap").Visible);
-                Browse(ui, Write("links.csv", "Number,URL,Name\n+971501111111,http://a.example/1,Ali\n+971502222222,http://a.example/2,Sara\n"));
-                ui.Get<TextBox>("txtBulkMsg").Text = "Offer for [Name]";
+                Browse(ui, Write("links.csv", "Number,URL,First Name\n+971501111111,http://a.example/1?a=1&b=2,Ali\n+971502222222,http://a.example/2,<Sara>\n"));
+                ui.Get<TextBox>("txtBulkMsg").Text = "Offer for [First Name]";
                 ui.Click("BtnBulksmsSend", Ui.Press("btnSend"), Ui.Ok);
 
                 Assert.Equal(new[] {
-                    "+971501111111\t4\t\t\u0645\u0631\u062D\u0628\u0627 Ali",
-                    "+971501111111\t5\thttp://a.example/1\tOffer for Ali",
-                    "+971502222222\t5\thttp://a.example/2\tOffer for Sara" },
+                    "+971501111111\t4\t\t\u0645\u0631\u062D\u0628\u0627 Ali & Co",
+                    "+971501111111\t5\thttp://a.example/1?a=1&b=2\tOffer for Ali",
+                    "+971502222222\t5\thttp://a.example/2\tOffer for <Sara>" },
                     Stub.Outbox().Select(m => string.Join("\t", m[0], m[2], m[5], m[6])));
             }
         }
