@@ -728,7 +728,7 @@ namespace BulkSmsDesktop
             int count = 1;
             if (Utilities.AllowTagLine == "2" && !txtMsg.ReadOnly)
             {
-                txtMsg.MaxLength = (type == "Wap Push" ? 113 - url.Length : 160) - Utilities.TagLine.Length;
+                txtMsg.MaxLength = Math.Max(0, (type == "Wap Push" ? 113 - url.Length : 160) - Utilities.TagLine.Length);
             }
             if (txtMsg.ReadOnly)
             {

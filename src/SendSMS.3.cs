@@ -176,8 +176,8 @@ namespace BulkSmsDesktop
                         if (Utilities.AllowTagLine == "2")
                         {
                             // The message, TagLine and URL without its scheme share the
-                            // 113-character first part.
-                            this.txtgrpMsg.MaxLength = 113 - Utilities.TagLine.Length - Url.Length;
+                            // 113-character first part. A URL that fills it gives 0: no limit.
+                            this.txtgrpMsg.MaxLength = Math.Max(0, 113 - Utilities.TagLine.Length - Url.Length);
                         }
                         else
                         {

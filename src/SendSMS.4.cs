@@ -234,9 +234,9 @@ namespace BulkSmsDesktop
                         if (Utilities.AllowTagLine == "2")
                         {
                             // When the tag line is on, the message, tag line and bare link
-                            // together must fit in the first 113-character part. A long link or
-                            // tag line can make this negative, which MaxLength rejects.
-                            txtBulkMsg.MaxLength = 113 - Utilities.TagLine.Length - actualLink.Length;
+                            // together must fit in the first 113-character part. A link that
+                            // fills it gives 0, which MaxLength takes as no limit.
+                            txtBulkMsg.MaxLength = Math.Max(0, 113 - Utilities.TagLine.Length - actualLink.Length);
                         }
                         else
                         {

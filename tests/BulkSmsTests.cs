@@ -83,10 +83,21 @@ namespace BulkSmsDesktop.Tests
                 ui.Get<TextBox>("txtBulkMsg").Text = new string('w', 100);
                 Assert.Equal("116 : 2 SMS Message(s)", ui.Get<Label>("lblBulkMsgCnt").Text);
                 ui.Click("BtnBulksmsSend", Ui.Ok);
-
-                Assert.Equal(new[] { "1", "1", "2", "2" }, Stub.Outbox().Select(m => m[3]));
-                Assert.Equal(new[] { "1", "1", "5", "5" }, Stub.Outbox().Select(m => m[2]));
                 Assert.Equal("https://example.com/sale", Stub.Outbox().Last()[5]);
+
+                Utilities.AllowTagLine = "2";
+                Utilities.TagLine = " -Demo";
+                ui.Get<ComboBox>("ddBulkSender").Text = "INFO";
+                ui.Pick("ddBulkMsgType", "Wap Push");
+                ui.Get<TextBox>("txtWap").Text = SingleSmsTests.LongLink;
+                Browse(ui, numbers);
+                ui.Get<TextBox>("txtBulkMsg").Text = "Sale";
+                Assert.Equal(0, ui.Get<TextBox>("txtBulkMsg").MaxLength);
+                ui.Click("BtnBulksmsSend", Ui.Ok);
+
+                Assert.Equal(new[] { "1", "1", "2", "2", "2", "2" }, Stub.Outbox().Select(m => m[3]));
+                Assert.Equal(new[] { "1", "1", "5", "5", "5", "5" }, Stub.Outbox().Select(m => m[2]));
+                Assert.Equal(new[] { SingleSmsTests.LongLink, "Sale -Demo" }, Stub.Outbox().Last().Skip(5));
             }
         }
 

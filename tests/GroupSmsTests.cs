@@ -61,9 +61,20 @@ namespace BulkSmsDesktop.Tests
                 Assert.Equal("117 : 2 SMS Message(s)", ui.Get<Label>("lblgrpmsgcnt").Text);
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
 
-                Assert.Equal(new[] { "1", "1", "2" }, Stub.Outbox().Select(m => m[3]));
-                Assert.Equal(new[] { "0", "1", "5" }, Stub.Outbox().Select(m => m[2]));
+                // Tag line mode 2 keeps a Wap Push to its first part; a link longer than that part
+                // leaves no room to type, and what is there goes out with the tag line.
+                Utilities.AllowTagLine = "2";
+                Utilities.TagLine = " -Demo";
+                Fill(ui, 1, "INFO", "Wap Push", "");
+                ui.Get<TextBox>("txtGrpWap").Text = SingleSmsTests.LongLink;
+                ui.Get<TextBox>("txtgrpMsg").Text = "Sale";
+                Assert.Equal(0, ui.Get<TextBox>("txtgrpMsg").MaxLength);
+                ui.Click("btnGrpMsgSubmit", Ui.Ok);
+
+                Assert.Equal(new[] { "1", "1", "2", "2" }, Stub.Outbox().Select(m => m[3]));
+                Assert.Equal(new[] { "0", "1", "5", "5" }, Stub.Outbox().Select(m => m[2]));
                 Assert.Equal("http://example.com/offer", Stub.Outbox()[2][5]);
+                Assert.Equal(new[] { SingleSmsTests.LongLink, "Sale -Demo" }, Stub.Outbox()[3].Skip(5));
             }
         }
 

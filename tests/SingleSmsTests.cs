@@ -7,6 +7,9 @@ namespace BulkSmsDesktop.Tests
     [Collection("ui")]
     public class SingleSmsTests
     {
+        // A Wap Push link longer than the 113-character first part.
+        public const string LongLink = "http://example.com/offer?campaign=winter-sale-2026&source=sms&customer=0123456789&discount=25-percent-off-everything-today";
+
         static void Fill(Ui ui, string number, string sender, string type, string message, params System.Action<Form>[] answers)
         {
             ui.Get<TextBox>("txtMobileNo").Text = number;
@@ -29,6 +32,15 @@ namespace BulkSmsDesktop.Tests
                 Assert.Equal(new[] { "+971501234567", "INFO", "0", "2", "now", "", new string('s', 170) }, Stub.Outbox().Single());
                 Assert.Equal("", ui.Get<TextBox>("txtMobileNo").Text);
                 Assert.False(ui.Get<TextBox>("txtMsg").Enabled);
+
+                Utilities.AllowTagLine = "2";
+                Utilities.TagLine = " -Demo";
+                Fill(ui, "+971501234567", "INFO", "Wap Push", null);
+                ui.Get<TextBox>("txtSnglWap").Text = LongLink;
+                ui.Get<TextBox>("txtMsg").Text = "Sale";
+                Assert.Equal(0, ui.Get<TextBox>("txtMsg").MaxLength);
+                ui.Click("BtnSend", Ui.Ok);
+                Assert.Equal(new[] { "5", "2", "now", LongLink, "Sale -Demo" }, Stub.Outbox().Last().Skip(2));
             }
         }
 
