@@ -38,7 +38,7 @@ namespace BulkSmsDesktop
             // Each value is URL-encoded so an '&' or '=' in the encrypted text cannot split or
             // shift the form fields.
             strUrlData = strUsername + Utilities.URLEncode(Utilities.EncryptedUName) + strPUserName + strPassword + Utilities.URLEncode(Utilities.EncryptedPwd);
-            strHeader = "Content-Type: application/x-www-form-urlencoded\n\r";
+            strHeader = "Content-Type: application/x-www-form-urlencoded\r\n";
             arrBData = System.Text.Encoding.ASCII.GetBytes(strUrlData);
             // Passing post data makes the browser send a POST, so the credentials travel in the
             // body, not the URL.

@@ -283,6 +283,7 @@ namespace BulkSmsDesktop
             // ShowDialog blocks until the group dialog closes, so the loading indicator stays up
             // for the whole time the dialog is open.
             objManageGrp.ShowDialog();
+            objManageGrp.Dispose();
 
             // The name is read back after the dialog closes. Whatever the dialog left in
             // Utilities.ImportContName is shown, even if unchanged.
@@ -545,6 +546,7 @@ namespace BulkSmsDesktop
                 // The modal dialog blocks here. The message text is taken from
                 // Utilities.UnicodeMessage only after it closes.
                 UniData.ShowDialog();
+                UniData.Dispose();
                 MessageType = Utilities.unicodeMessage;
                 txtgrpMsg.Text = Utilities.UnicodeMessage;
                 txtgrpMsg.ScrollBars = System.Windows.Forms.ScrollBars.None;
@@ -576,6 +578,7 @@ namespace BulkSmsDesktop
                 Utilities.MsgFormat = "Group";
                 unicodeData UniData = new unicodeData();
                 UniData.ShowDialog();
+                UniData.Dispose();
                 MessageType = Utilities.unicodeFlashMessage;
                 txtgrpMsg.Text = Utilities.UnicodeMessage;
                 txtgrpMsg.ScrollBars = System.Windows.Forms.ScrollBars.None;
@@ -710,6 +713,7 @@ namespace BulkSmsDesktop
                 Utilities.MsgFormat = "Single";
                 unicodeData UniData = new unicodeData();
                 UniData.ShowDialog();
+                UniData.Dispose();
                 MessageType = type == "Unicode" ? Utilities.unicodeMessage : Utilities.unicodeFlashMessage;
                 txtMsg.Text = Utilities.UnicodeMessage;
             }

@@ -374,9 +374,9 @@ namespace BulkSmsDesktop
 
                     lblBulkMsgCnt.Visible = true;
                     // charCount can come out above Text.Length, so the cap below works on the
-                    // counted value, not on the raw length.
+                    // counted value, not on the raw length, and cuts when the excess fits the text.
                     int _count = Utilities.charCount(txtBulkMsg.Text);
-                    if (_count >= 1000 && txtBulkMsg.Text.Length <= 1000)
+                    if (_count >= 1000 && _count - 1000 <= txtBulkMsg.Text.Length)
                     {
                         // The text is cut so the counted length comes down to 1000. Example: 990
                         // chars counting as 1005 are cut to 1000-(1005-990) = 985 chars. The
@@ -903,6 +903,7 @@ namespace BulkSmsDesktop
                 Utilities.UnicodeMessageLength = 0;
                 unicodeData UniData = new unicodeData();
                 UniData.ShowDialog();
+                UniData.Dispose();
                 txtBulkMsg.Text = Utilities.UnicodeMessage;
             }
         }
