@@ -100,10 +100,6 @@ namespace BulkSmsDesktop
                         // part reaches ReadXml.
                         XmlString = XmlString.Substring(0, XmlString.IndexOf("||;||"));
                     }
-                    else
-                    {
-                        XmlString = XmlString;
-                    }
 
                     // A value of "0" stands for "nothing available". This branch needs an XML
                     // sender list and adds the header unless it is "0"; the branches below cover
@@ -213,10 +209,6 @@ namespace BulkSmsDesktop
                         // In this mode, anything before the marker is treated as XML; no header
                         // text is split off.
                         XmlString = XmlString.Substring(0, XmlString.IndexOf("||;||"));
-                    }
-                    else
-                    {
-                        XmlString = XmlString;
                     }
 
                     if (XmlString != "0")
