@@ -77,7 +77,7 @@ namespace BulkSmsDesktop
                                 // Types 3 and 4 expect a tab-separated file, type 5 a comma file
                                 // with one extra leading column, and all others a plain comma
                                 // file. Each branch uses its own checker and tag loader.
-                                if (this.MessageType == 3 || this.MessageType == 4)
+                                if (this.MessageType == Utilities.unicodeMessage || this.MessageType == Utilities.unicodeFlashMessage)
                                 {
                                     bool flag = Utilities.checkTabPersonliseFile(FiltrdPath);
 
@@ -103,7 +103,7 @@ namespace BulkSmsDesktop
                                     }
 
                                 }
-                                else if (this.MessageType == 5)
+                                else if (this.MessageType == Utilities.WapPushMessage)
                                 {
                                     bool flag = Utilities.checkWapPersonliseFile(FiltrdPath);
 
@@ -214,14 +214,14 @@ namespace BulkSmsDesktop
             if (Utilities.PersonaliseFlag == "1") lblBulkMsgCnt.Visible = false;
             else lblBulkMsgCnt.Visible = true;
 
-            if (this.MessageType == 3 || this.MessageType == 4)
+            if (this.MessageType == Utilities.unicodeMessage || this.MessageType == Utilities.unicodeFlashMessage)
             {
                 // Unicode length and part count are not computed here. They are read from
                 // Utilities, which must already be up to date.
                 lblBulkMsgCnt.Text = Utilities.UnicodeMessageLength + " : " + Utilities.UnicodeMessageCount + " SMS Message(s)";
                 Utilities.msgCount = Utilities.UnicodeMessageCount.ToString();
             }
-            else if (MessageType == 5)
+            else if (MessageType == Utilities.WapPushMessage)
             {
                 if (Utilities.PersonaliseFlag == "0")
                 {

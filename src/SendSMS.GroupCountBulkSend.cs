@@ -308,11 +308,11 @@ namespace BulkSmsDesktop
             {
                 MessageBox.Show("Please Select Message Type.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (txtWap.Text.Trim().Length == 0 && MessageType == 5 && Utilities.PersonaliseFlag == "0")
+            else if (txtWap.Text.Trim().Length == 0 && MessageType == Utilities.WapPushMessage && Utilities.PersonaliseFlag == "0")
             {
                 MessageBox.Show("Please Enter Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (ValidUrl == false && MessageType == 5 && Utilities.PersonaliseFlag == "0")
+            else if (ValidUrl == false && MessageType == Utilities.WapPushMessage && Utilities.PersonaliseFlag == "0")
             {
                 MessageBox.Show("Please Enter Valid Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -349,7 +349,7 @@ namespace BulkSmsDesktop
                 {
                     // Types 2, 3 and 4 read a tab-separated file and pass the message through
                     // Convert. Other types read a comma-separated file and send the text as typed.
-                    if (MessageType == 2 || MessageType == 3 || MessageType == 4)
+                    if (MessageType == 2 || MessageType == Utilities.unicodeMessage || MessageType == Utilities.unicodeFlashMessage)
                     {
 
                         System.IO.StreamReader objReader = new System.IO.StreamReader(FiltrdPath);
@@ -647,7 +647,7 @@ namespace BulkSmsDesktop
                             bulkGMTPart = "";
                             bulkCombDate = "";
                         }
-                        if (MessageType == 5)
+                        if (MessageType == Utilities.WapPushMessage)
                         {
                             // The Wap URL is sent only for MessageType 5. Any other type sends an
                             // empty value.

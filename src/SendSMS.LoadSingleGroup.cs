@@ -316,11 +316,11 @@ namespace BulkSmsDesktop
             {
                 MessageBox.Show("Please Select Message Type.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (txtGrpWap.Text.Trim().Length == 0 && MessageType == 5)
+            else if (txtGrpWap.Text.Trim().Length == 0 && MessageType == Utilities.WapPushMessage)
             {
                 MessageBox.Show("Please Enter Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (!IsMatch && MessageType == 5)
+            else if (!IsMatch && MessageType == Utilities.WapPushMessage)
             {
                 MessageBox.Show("Please Enter Valid Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -383,7 +383,7 @@ namespace BulkSmsDesktop
 
                     // A WAP push URL is sent only for type 5; other types always send an empty URL
                     // even if the box has text.
-                    if (MessageType == 5)
+                    if (MessageType == Utilities.WapPushMessage)
                     {
                         GrpWap = txtGrpWap.Text;
                     }
@@ -775,11 +775,11 @@ namespace BulkSmsDesktop
             {
                 MessageBox.Show("Please Select Message Type.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (txtSnglWap.Text.Trim().Length == 0 && MessageType == 5)
+            else if (txtSnglWap.Text.Trim().Length == 0 && MessageType == Utilities.WapPushMessage)
             {
                 MessageBox.Show("Please Enter Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (!IsMatch && MessageType == 5)
+            else if (!IsMatch && MessageType == Utilities.WapPushMessage)
             {
                 MessageBox.Show("Please Enter Valid Wap Push Url", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -799,7 +799,7 @@ namespace BulkSmsDesktop
                     string gmtPart = checkBox1.Checked ? ddGMT.SelectedItem.ToString().Substring(4, 6) : "";
                     string combDate = checkBox1.Checked ? ddDate.Value.ToShortDateString() + " " + ddTime.Value.ToShortTimeString() : "";
                     string msg = (Utilities.AllowTagLine == "2" || Utilities.AllowTagLine == "3") ? txtMsg.Text + Utilities.TagLine : txtMsg.Text;
-                    string wap = MessageType == 5 ? txtSnglWap.Text : "";
+                    string wap = MessageType == Utilities.WapPushMessage ? txtSnglWap.Text : "";
 
                     string result = Utilities.SendGroupSms(wap, "single", ddSender.Text.Trim(), txtMobileNo.Text.Trim(), msg, MessageType.ToString(), Utilities.msgCount, schedule, gmtPart, combDate);
                     Response = result.Contains("-") ? result.Substring(result.IndexOf('-') + 1) : result;
