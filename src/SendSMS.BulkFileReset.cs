@@ -694,15 +694,13 @@ namespace BulkSmsDesktop
 
         /// <summary>
         /// Same copy as copyTabFile, but with the default encoding and with tags loaded by
-        /// fillWapComboBox. The lines array and count are read but not used after this.
+        /// fillWapComboBox.
         /// </summary>
         public void copyWapFile(string path)
         {
             StreamReader readFileName = new StreamReader(path);
             DirectoryInfo objDir = new DirectoryInfo(Application.StartupPath);
             objDir.CreateSubdirectory("temp");
-            string[] lines = File.ReadAllLines(path);
-            int count = lines.Length;
 
             StreamWriter objSWriter = new StreamWriter(Application.StartupPath + "\\temp\\tempFile.csv");
 
@@ -722,8 +720,6 @@ namespace BulkSmsDesktop
 
             DirectoryInfo objDir = new DirectoryInfo(Application.StartupPath);
             objDir.CreateSubdirectory("temp");
-            string[] lines = File.ReadAllLines(path);
-            int count = lines.Length;
 
             StreamWriter objSWriter = new StreamWriter(Application.StartupPath + "\\temp\\tempFile.csv");
 
