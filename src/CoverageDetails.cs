@@ -27,22 +27,18 @@ namespace BulkSmsDesktop
         private void CoverageDetails_Load(object sender, EventArgs e)
         {
             byte[] arrBData;
-            string strPassword, strPUserName, strUsername, strHeader, strUrlData;
-            string strUrl = "";
+            string strHeader, strUrlData;
 
             string strTabpath = Utilities.WebBrwserUrlPath + "CoverageDetails.php";
 
-            strPassword = "password=";
-            strPUserName = "&";
-            strUsername = "username=";
             // Each value is URL-encoded so an '&' or '=' in the encrypted text cannot split or
             // shift the form fields.
-            strUrlData = strUsername + Utilities.URLEncode(Utilities.EncryptedUName) + strPUserName + strPassword + Utilities.URLEncode(Utilities.EncryptedPwd);
+            strUrlData = "username=" + Utilities.URLEncode(Utilities.EncryptedUName) + "&password=" + Utilities.URLEncode(Utilities.EncryptedPwd);
             strHeader = "Content-Type: application/x-www-form-urlencoded\r\n";
             arrBData = System.Text.Encoding.ASCII.GetBytes(strUrlData);
             // Passing post data makes the browser send a POST, so the credentials travel in the
             // body, not the URL.
-            webBrwsrCovrgeDetails.Navigate(strTabpath, strUrl, arrBData, strHeader);
+            webBrwsrCovrgeDetails.Navigate(strTabpath, "", arrBData, strHeader);
         }
 
         protected override void Dispose(bool disposing)
