@@ -427,9 +427,9 @@ namespace BulkSmsDesktop
                 }
             }
         }
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void chkBulkSchedule_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox2.Checked)
+            if (chkBulkSchedule.Checked)
             {
                 ddBulkGMT.Enabled = true;
                 dtBulkDate.Enabled = true;
@@ -488,7 +488,7 @@ namespace BulkSmsDesktop
                 txtBulkMsg.Text = "";
                 lblBulkMsgCnt.Visible = false;
                 Utilities.UnicodeMessageLength = 0;
-                checkBox2.Checked = false;
+                chkBulkSchedule.Checked = false;
                 ddBulkGMT.Enabled = false;
                 dtBulkDate.Enabled = false;
                 dtBulkTime.Enabled = false;
@@ -520,7 +520,7 @@ namespace BulkSmsDesktop
                 ddBulkGMT.SelectedItem = " --- Select GMT ---";
                 txtBulkMsg.Text = "";
                 lblBulkMsgCnt.Visible = false;
-                checkBox2.Checked = false;
+                chkBulkSchedule.Checked = false;
                 ddBulkGMT.Enabled = false;
                 dtBulkDate.Enabled = false;
                 dtBulkTime.Enabled = false;
@@ -969,7 +969,7 @@ namespace BulkSmsDesktop
             txtBulkMsg.Text = "";
             lblBulkMsgCnt.Visible = false;
             Utilities.UnicodeMessageLength = 0;
-            checkBox2.Checked = false;
+            chkBulkSchedule.Checked = false;
             ddBulkGMT.Enabled = false;
             dtBulkDate.Enabled = false;
             dtBulkTime.Enabled = false;
@@ -991,7 +991,7 @@ namespace BulkSmsDesktop
             txtMsg.Text = "";
             txtMsg.Enabled = false;
 
-            checkBox1.Checked = false;
+            chkSchedule.Checked = false;
             ddDate.Enabled = false;
             ddGMT.Enabled = false;
             ddTime.Enabled = false;
@@ -1035,7 +1035,7 @@ namespace BulkSmsDesktop
             txtgrpMsg.Text = "";
             txtgrpMsg.Enabled = false;
 
-            checkBox3.Checked = false;
+            chkGrpSchedule.Checked = false;
             dtgrpDate.Enabled = false;
             ddgrpGMT.Enabled = false;
             dtgrpTime.Enabled = false;

@@ -37,7 +37,7 @@ namespace BulkSmsDesktop
             this.lblMessage = new System.Windows.Forms.Label();
             this.txtMsg = new System.Windows.Forms.TextBox();
             this.messageCount = new System.Windows.Forms.Label();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.chkSchedule = new System.Windows.Forms.CheckBox();
             this.ddGMT = new System.Windows.Forms.ComboBox();
             this.ddDate = new System.Windows.Forms.DateTimePicker();
             this.ddTime = new System.Windows.Forms.DateTimePicker();
@@ -63,7 +63,7 @@ namespace BulkSmsDesktop
             this.lblfield = new System.Windows.Forms.Label();
             this.ListTag = new System.Windows.Forms.ListBox();
             this.lblBulkMsgCnt = new System.Windows.Forms.Label();
-            this.checkBox2 = new System.Windows.Forms.CheckBox();
+            this.chkBulkSchedule = new System.Windows.Forms.CheckBox();
             this.ddBulkGMT = new System.Windows.Forms.ComboBox();
             this.dtBulkDate = new System.Windows.Forms.DateTimePicker();
             this.dtBulkTime = new System.Windows.Forms.DateTimePicker();
@@ -85,7 +85,7 @@ namespace BulkSmsDesktop
             this.lblGrpMessage = new System.Windows.Forms.Label();
             this.txtgrpMsg = new System.Windows.Forms.TextBox();
             this.lblgrpmsgcnt = new System.Windows.Forms.Label();
-            this.checkBox3 = new System.Windows.Forms.CheckBox();
+            this.chkGrpSchedule = new System.Windows.Forms.CheckBox();
             this.ddgrpGMT = new System.Windows.Forms.ComboBox();
             this.dtgrpDate = new System.Windows.Forms.DateTimePicker();
             this.dtgrpTime = new System.Windows.Forms.DateTimePicker();
@@ -129,7 +129,7 @@ namespace BulkSmsDesktop
             this.tabSingle.Controls.Add(this.lblMessage);
             this.tabSingle.Controls.Add(this.txtMsg);
             this.tabSingle.Controls.Add(this.messageCount);
-            this.tabSingle.Controls.Add(this.checkBox1);
+            this.tabSingle.Controls.Add(this.chkSchedule);
             this.tabSingle.Controls.Add(this.ddGMT);
             this.tabSingle.Controls.Add(this.ddDate);
             this.tabSingle.Controls.Add(this.ddTime);
@@ -165,7 +165,7 @@ namespace BulkSmsDesktop
             this.tabBulk.Controls.Add(this.lblfield);
             this.tabBulk.Controls.Add(this.ListTag);
             this.tabBulk.Controls.Add(this.lblBulkMsgCnt);
-            this.tabBulk.Controls.Add(this.checkBox2);
+            this.tabBulk.Controls.Add(this.chkBulkSchedule);
             this.tabBulk.Controls.Add(this.ddBulkGMT);
             this.tabBulk.Controls.Add(this.dtBulkDate);
             this.tabBulk.Controls.Add(this.dtBulkTime);
@@ -197,7 +197,7 @@ namespace BulkSmsDesktop
             this.tabGroup.Controls.Add(this.lblGrpMessage);
             this.tabGroup.Controls.Add(this.txtgrpMsg);
             this.tabGroup.Controls.Add(this.lblgrpmsgcnt);
-            this.tabGroup.Controls.Add(this.checkBox3);
+            this.tabGroup.Controls.Add(this.chkGrpSchedule);
             this.tabGroup.Controls.Add(this.ddgrpGMT);
             this.tabGroup.Controls.Add(this.dtgrpDate);
             this.tabGroup.Controls.Add(this.dtgrpTime);
@@ -333,15 +333,15 @@ namespace BulkSmsDesktop
             this.messageCount.Text = "";
             this.messageCount.Visible = false;
             // 
-            // checkBox1
+            // chkSchedule
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(60, 252);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.TabIndex = 13;
-            this.checkBox1.Text = "Schedule";
-            this.checkBox1.UseVisualStyleBackColor = true;
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chkSchedule.AutoSize = true;
+            this.chkSchedule.Location = new System.Drawing.Point(60, 252);
+            this.chkSchedule.Name = "chkSchedule";
+            this.chkSchedule.TabIndex = 13;
+            this.chkSchedule.Text = "Schedule";
+            this.chkSchedule.UseVisualStyleBackColor = true;
+            this.chkSchedule.CheckedChanged += new System.EventHandler(this.chkSchedule_CheckedChanged);
             // 
             // ddGMT
             // 
@@ -579,15 +579,15 @@ namespace BulkSmsDesktop
             this.lblBulkMsgCnt.Text = "";
             this.lblBulkMsgCnt.Visible = false;
             // 
-            // checkBox2
+            // chkBulkSchedule
             // 
-            this.checkBox2.AutoSize = true;
-            this.checkBox2.Location = new System.Drawing.Point(55, 240);
-            this.checkBox2.Name = "checkBox2";
-            this.checkBox2.TabIndex = 20;
-            this.checkBox2.Text = "Schedule";
-            this.checkBox2.UseVisualStyleBackColor = true;
-            this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.chkBulkSchedule.AutoSize = true;
+            this.chkBulkSchedule.Location = new System.Drawing.Point(55, 240);
+            this.chkBulkSchedule.Name = "chkBulkSchedule";
+            this.chkBulkSchedule.TabIndex = 20;
+            this.chkBulkSchedule.Text = "Schedule";
+            this.chkBulkSchedule.UseVisualStyleBackColor = true;
+            this.chkBulkSchedule.CheckedChanged += new System.EventHandler(this.chkBulkSchedule_CheckedChanged);
             // 
             // ddBulkGMT
             // 
@@ -796,15 +796,15 @@ namespace BulkSmsDesktop
             this.lblgrpmsgcnt.Text = "";
             this.lblgrpmsgcnt.Visible = false;
             // 
-            // checkBox3
+            // chkGrpSchedule
             // 
-            this.checkBox3.AutoSize = true;
-            this.checkBox3.Location = new System.Drawing.Point(52, 246);
-            this.checkBox3.Name = "checkBox3";
-            this.checkBox3.TabIndex = 16;
-            this.checkBox3.Text = "Schedule";
-            this.checkBox3.UseVisualStyleBackColor = true;
-            this.checkBox3.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
+            this.chkGrpSchedule.AutoSize = true;
+            this.chkGrpSchedule.Location = new System.Drawing.Point(52, 246);
+            this.chkGrpSchedule.Name = "chkGrpSchedule";
+            this.chkGrpSchedule.TabIndex = 16;
+            this.chkGrpSchedule.Text = "Schedule";
+            this.chkGrpSchedule.UseVisualStyleBackColor = true;
+            this.chkGrpSchedule.CheckedChanged += new System.EventHandler(this.chkGrpSchedule_CheckedChanged);
             // 
             // ddgrpGMT
             // 
@@ -900,7 +900,7 @@ namespace BulkSmsDesktop
         private System.Windows.Forms.Label lblMessage;
         private System.Windows.Forms.TextBox txtMsg;
         private System.Windows.Forms.Label messageCount;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox chkSchedule;
         private System.Windows.Forms.ComboBox ddGMT;
         private System.Windows.Forms.DateTimePicker ddDate;
         private System.Windows.Forms.DateTimePicker ddTime;
@@ -926,7 +926,7 @@ namespace BulkSmsDesktop
         private System.Windows.Forms.Label lblfield;
         private System.Windows.Forms.ListBox ListTag;
         private System.Windows.Forms.Label lblBulkMsgCnt;
-        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox chkBulkSchedule;
         private System.Windows.Forms.ComboBox ddBulkGMT;
         private System.Windows.Forms.DateTimePicker dtBulkDate;
         private System.Windows.Forms.DateTimePicker dtBulkTime;
@@ -948,7 +948,7 @@ namespace BulkSmsDesktop
         private System.Windows.Forms.Label lblGrpMessage;
         private System.Windows.Forms.TextBox txtgrpMsg;
         private System.Windows.Forms.Label lblgrpmsgcnt;
-        private System.Windows.Forms.CheckBox checkBox3;
+        private System.Windows.Forms.CheckBox chkGrpSchedule;
         private System.Windows.Forms.ComboBox ddgrpGMT;
         private System.Windows.Forms.DateTimePicker dtgrpDate;
         private System.Windows.Forms.DateTimePicker dtgrpTime;

@@ -332,7 +332,7 @@ namespace BulkSmsDesktop
             {
                 MessageBox.Show("Please Enter Message.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (ddBulkGMT.SelectedItem.ToString() == " --- Select GMT ---" && checkBox2.Checked)
+            else if (ddBulkGMT.SelectedItem.ToString() == " --- Select GMT ---" && chkBulkSchedule.Checked)
             {
                 MessageBox.Show("Please Select GMT.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -520,7 +520,7 @@ namespace BulkSmsDesktop
                     // With no columns, this would throw.
                     PersonaliseTags = PersonaliseTags.Substring(0, (PersonaliseTags.Length - 2)); 
                     string txtXmlData = GetTextFromXMLFile(path);
-                    if (checkBox2.Checked)
+                    if (chkBulkSchedule.Checked)
                     {
                         // The schedule flag is sent as the string "1" or "0". Unscheduled sends
                         // clear every date and GMT field to empty strings.
@@ -627,7 +627,7 @@ namespace BulkSmsDesktop
                         {
                             BulkMsg = txtBulkMsg.Text;
                         }
-                        if (checkBox2.Checked)
+                        if (chkBulkSchedule.Checked)
                         {
                             BulkSchedule = "1";
                             bulkGMT = ddBulkGMT.SelectedItem.ToString();

@@ -328,7 +328,7 @@ namespace BulkSmsDesktop
             {
                 MessageBox.Show("Please Enter Message.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (ddgrpGMT.SelectedItem.ToString() == " --- Select GMT ---" && checkBox3.Checked)
+            else if (ddgrpGMT.SelectedItem.ToString() == " --- Select GMT ---" && chkGrpSchedule.Checked)
             {
                 MessageBox.Show("Please Select GMT.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -340,7 +340,7 @@ namespace BulkSmsDesktop
                     
                     string reqType = "group";
 
-                    if (checkBox3.Checked)
+                    if (chkGrpSchedule.Checked)
                     {
                         // The service receives "1" for scheduled and "0" for immediate sends. The
                         // zone and date fields are sent empty when not scheduling.
@@ -431,7 +431,7 @@ namespace BulkSmsDesktop
                             txtgrpMsg.Text = "";
                             txtgrpMsg.Enabled = false;
                             txtgrpContName.Text = "";
-                            checkBox3.Checked = false;
+                            chkGrpSchedule.Checked = false;
                             dtgrpDate.Enabled = false;
                             dtgrpTime.Enabled = false;
                             ddgrpGMT.Enabled = false;
@@ -655,9 +655,9 @@ namespace BulkSmsDesktop
             ResetGroup();
         }
 
-        private void checkBox3_CheckedChanged(object sender, EventArgs e)
+        private void chkGrpSchedule_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox3.Checked == true)
+            if (chkGrpSchedule.Checked == true)
             {
                 dtgrpDate.Enabled = true;
                 dtgrpTime.Enabled = true;
@@ -744,15 +744,15 @@ namespace BulkSmsDesktop
             Utilities.msgCount = count.ToString();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkSchedule_CheckedChanged(object sender, EventArgs e)
         {
-            if (!checkBox1.Checked)
+            if (!chkSchedule.Checked)
             {
                 ddGMT.SelectedItem = " --- Select GMT ---";
             }
-            ddDate.Enabled = checkBox1.Checked;
-            ddTime.Enabled = checkBox1.Checked;
-            ddGMT.Enabled = checkBox1.Checked;
+            ddDate.Enabled = chkSchedule.Checked;
+            ddTime.Enabled = chkSchedule.Checked;
+            ddGMT.Enabled = chkSchedule.Checked;
         }
 
         private void BtnSend_Click(object sender, EventArgs e)
@@ -787,7 +787,7 @@ namespace BulkSmsDesktop
             {
                 MessageBox.Show("Please Enter Message.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            else if (ddGMT.SelectedItem.ToString() == " --- Select GMT ---" && checkBox1.Checked)
+            else if (ddGMT.SelectedItem.ToString() == " --- Select GMT ---" && chkSchedule.Checked)
             {
                 MessageBox.Show("Please Select GMT.", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -795,9 +795,9 @@ namespace BulkSmsDesktop
             {
                 try
                 {
-                    string schedule = checkBox1.Checked ? "1" : "0";
-                    string gmtPart = checkBox1.Checked ? ddGMT.SelectedItem.ToString().Substring(4, 6) : "";
-                    string combDate = checkBox1.Checked ? ddDate.Value.ToShortDateString() + " " + ddTime.Value.ToShortTimeString() : "";
+                    string schedule = chkSchedule.Checked ? "1" : "0";
+                    string gmtPart = chkSchedule.Checked ? ddGMT.SelectedItem.ToString().Substring(4, 6) : "";
+                    string combDate = chkSchedule.Checked ? ddDate.Value.ToShortDateString() + " " + ddTime.Value.ToShortTimeString() : "";
                     string msg = (Utilities.AllowTagLine == "2" || Utilities.AllowTagLine == "3") ? txtMsg.Text + Utilities.TagLine : txtMsg.Text;
                     string wap = MessageType == Utilities.WapPushMessage ? txtSnglWap.Text : "";
 

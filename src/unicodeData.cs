@@ -12,8 +12,8 @@ namespace BulkSmsDesktop
         private RichTextBox unicodetxtBox;
         private Button convertbtn;
         private Label charIndicator;
-        private Label label3;
-        private Label label1;
+        private Label lblUnicodeMessage;
+        private Label lblTypeMessage;
         private Button setUnicodeMessage;
         private Label MsgIndicator;
         private Label unicodeLen;
@@ -42,8 +42,8 @@ namespace BulkSmsDesktop
             this.unicodetxtBox = new System.Windows.Forms.RichTextBox();
             this.convertbtn = new System.Windows.Forms.Button();
             this.charIndicator = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblUnicodeMessage = new System.Windows.Forms.Label();
+            this.lblTypeMessage = new System.Windows.Forms.Label();
             this.unicode.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -60,8 +60,8 @@ namespace BulkSmsDesktop
             this.unicode.Controls.Add(this.unicodetxtBox);
             this.unicode.Controls.Add(this.convertbtn);
             this.unicode.Controls.Add(this.charIndicator);
-            this.unicode.Controls.Add(this.label3);
-            this.unicode.Controls.Add(this.label1);
+            this.unicode.Controls.Add(this.lblUnicodeMessage);
+            this.unicode.Controls.Add(this.lblTypeMessage);
             this.unicode.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.unicode.Location = new System.Drawing.Point(11, 4);
             this.unicode.Name = "unicode";
@@ -193,25 +193,25 @@ namespace BulkSmsDesktop
             this.charIndicator.TabIndex = 3;
             this.charIndicator.Text = "Number Of Characters : 0";
             // 
-            // label3
+            // lblUnicodeMessage
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(21, 206);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(93, 13);
-            this.label3.TabIndex = 2;
-            this.label3.Text = "Unicode Message";
+            this.lblUnicodeMessage.AutoSize = true;
+            this.lblUnicodeMessage.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblUnicodeMessage.Location = new System.Drawing.Point(21, 206);
+            this.lblUnicodeMessage.Name = "lblUnicodeMessage";
+            this.lblUnicodeMessage.Size = new System.Drawing.Size(93, 13);
+            this.lblUnicodeMessage.TabIndex = 2;
+            this.lblUnicodeMessage.Text = "Unicode Message";
             // 
-            // label1
+            // lblTypeMessage
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(21, 33);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(77, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Type Message";
+            this.lblTypeMessage.AutoSize = true;
+            this.lblTypeMessage.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTypeMessage.Location = new System.Drawing.Point(21, 33);
+            this.lblTypeMessage.Name = "lblTypeMessage";
+            this.lblTypeMessage.Size = new System.Drawing.Size(77, 13);
+            this.lblTypeMessage.TabIndex = 0;
+            this.lblTypeMessage.Text = "Type Message";
             // 
             // unicodeData
             // 
@@ -246,9 +246,9 @@ namespace BulkSmsDesktop
             arabicMsgtxtBox.RightToLeft = RightToLeft.No;
             arabicMsgtxtBox.ScrollBars = ScrollBars.Vertical;
             if (arabicMsgRadioBtn.Checked)
-                label1.Text = "Type Arabic Message";
+                lblTypeMessage.Text = "Type Arabic Message";
             else
-                label1.Text = "Type Normal Message";
+                lblTypeMessage.Text = "Type Normal Message";
 
         }
 
@@ -421,7 +421,7 @@ namespace BulkSmsDesktop
             if (defaultMsgRadioBtn.Checked)
             {
                 Utilities.UniArabic = false;
-                label1.Text = "Type Normal Message";
+                lblTypeMessage.Text = "Type Normal Message";
                 arabicMsgtxtBox.Text = "";
                 arabicMsgtxtBox.ScrollBars = ScrollBars.None;
                 unicodetxtBox.Text = "";
@@ -437,7 +437,7 @@ namespace BulkSmsDesktop
             if (arabicMsgRadioBtn.Checked)
             {
                 Utilities.UniArabic = true;
-                label1.Text = "Type Arabic Message";
+                lblTypeMessage.Text = "Type Arabic Message";
                 arabicMsgtxtBox.Text = "";
                 unicodetxtBox.Text = "";
                 arabicMsgtxtBox.ScrollBars = ScrollBars.None;

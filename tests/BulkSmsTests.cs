@@ -50,7 +50,7 @@ namespace BulkSmsDesktop.Tests
                 ui.Click("btnBrowse", ui.OpenFile(numbers), form => { counts = Counts(form); Ui.Press("btnContinue")(form); });
                 Assert.Equal("Total Records : 5, Valid Numbers : 3, Invalid Numbers : 1, Repeated Numbers : 1", counts);
                 ui.Get<TextBox>("txtBulkMsg").Text = "Hello bulk";
-                ui.Get<CheckBox>("checkBox2").Checked = true;
+                ui.Get<CheckBox>("chkBulkSchedule").Checked = true;
                 ui.Pick("ddBulkGMT", "GMT +00:00 London");
                 ui.Click("BtnBulksmsSend", Ui.Ok);
 
@@ -180,12 +180,12 @@ namespace BulkSmsDesktop.Tests
                 ui.Get<ComboBox>("ddBulkSender").Text = "INFO";
                 ui.Click("BtnBulksmsSend", Ui.Ok);
                 ui.Get<TextBox>("txtBulkMsg").Text = "Hi";
-                ui.Get<CheckBox>("checkBox2").Checked = true;
+                ui.Get<CheckBox>("chkBulkSchedule").Checked = true;
                 ui.Click("BtnBulksmsSend", Ui.Ok);
                 ui.Click("btnBulkReset");
                 Assert.Equal("--- Select ---", ui.Get<ComboBox>("ddBulkMsgType").SelectedItem);
                 Assert.Equal("", ui.Get<TextBox>("txtupload").Text);
-                Assert.False(ui.Get<CheckBox>("checkBox2").Checked);
+                Assert.False(ui.Get<CheckBox>("chkBulkSchedule").Checked);
 
                 ui.Get<CheckBox>("chkPersonalise").Checked = true;
                 ui.Pick("ddBulkMsgType", "Text");

@@ -88,7 +88,7 @@ namespace BulkSmsDesktop.Tests
                 ui.Pick("ddgrpMsgType", "Unicode Flash", Ui.Unicode("\u0645\u0631\u062D\u0628\u0627", true));
                 Assert.Equal("06450631062D06280627", ui.Get<TextBox>("txtgrpMsg").Text);
                 Assert.True(ui.Get<TextBox>("txtgrpMsg").ReadOnly);
-                ui.Get<CheckBox>("checkBox3").Checked = true;
+                ui.Get<CheckBox>("chkGrpSchedule").Checked = true;
                 ui.Pick("ddgrpGMT", "GMT +05:30 Mumbai");
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
 
@@ -144,7 +144,7 @@ namespace BulkSmsDesktop.Tests
                 ui.Pick("ddgrpMsgType", "Text");
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
                 ui.Get<TextBox>("txtgrpMsg").Text = "Hi";
-                ui.Get<CheckBox>("checkBox3").Checked = true;
+                ui.Get<CheckBox>("chkGrpSchedule").Checked = true;
                 ui.Click("btnGrpMsgSubmit", Ui.Ok);
 
                 Assert.Equal(new[] {
@@ -156,7 +156,7 @@ namespace BulkSmsDesktop.Tests
                 ui.Click("BtngrpMsgReset");
                 Assert.Equal("", ui.Get<TextBox>("txtgrpContName").Text);
                 Assert.Equal(" --- Select ---", ui.Get<ComboBox>("ddgrpMsgType").SelectedItem);
-                Assert.False(ui.Get<CheckBox>("checkBox3").Checked);
+                Assert.False(ui.Get<CheckBox>("chkGrpSchedule").Checked);
                 Assert.False(ui.Get<ComboBox>("ddgrpGMT").Enabled);
             }
         }

@@ -52,7 +52,7 @@ namespace BulkSmsDesktop.Tests
             {
                 Fill(ui, "971501234567", "DEMOHEAD", "Unicode", null, Ui.Unicode("\u041F\u0440\u0438\u0432\u0435\u0442"));
                 Assert.Equal("24 : 1 SMS Message(s)", ui.Get<Label>("messageCount").Text);
-                ui.Get<CheckBox>("checkBox1").Checked = true;
+                ui.Get<CheckBox>("chkSchedule").Checked = true;
                 Assert.True(ui.Get<ComboBox>("ddGMT").Enabled);
                 ui.Click("BtnSend", Ui.Ok);
                 ui.Pick("ddGMT", "GMT +04:00 Dubai");
