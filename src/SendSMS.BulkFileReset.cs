@@ -251,39 +251,39 @@ namespace BulkSmsDesktop
                         // Example: 300 gives 300-113=187, which is over 122, so 187-122=65 and 65
                         // makes a third part, for 3 in all. Example: 235 gives 235-113=122, so 2
                         // parts.
-                        int _count = Utilities.charCount(msg);
-                        if (_count <= 113)
+                        int length = Utilities.charCount(msg);
+                        if (length <= 113)
                         {
                             count++;
                         }
                         else
                         {
-                            int _tmpCntr = _count;
-                            _tmpCntr = _tmpCntr - 113;
+                            int remainLen = length;
+                            remainLen = remainLen - 113;
                             count++;
-                            if (_tmpCntr <= 122)
+                            if (remainLen <= 122)
                             {
                                 count++;
                             }
                             else
                             {
-                                _tmpCntr = _tmpCntr - 122;
+                                remainLen = remainLen - 122;
                                 count++;
                                 // Each full 128 block adds a part. A remainder of 0 adds nothing,
                                 // so 113+122+128 = 363 gives exactly 3 parts.
-                                while (_tmpCntr >= 128)
+                                while (remainLen >= 128)
                                 {
-                                    _tmpCntr = _tmpCntr - 128;
+                                    remainLen = remainLen - 128;
                                     count++;
                                 }
-                                if (_tmpCntr > 0 && _tmpCntr <= 128)
+                                if (remainLen > 0 && remainLen <= 128)
                                 {
                                     count++;
                                 }
                             }
                         }
 
-                        lblBulkMsgCnt.Text = _count + " : " + count + " SMS Message(s)";
+                        lblBulkMsgCnt.Text = length + " : " + count + " SMS Message(s)";
                         Utilities.msgCount = count.ToString();
                     }
                     else
@@ -304,37 +304,37 @@ namespace BulkSmsDesktop
                         string msg = txtBulkMsg.Text;
 
                         // Same part rule as the link case: 113, then 122, then 128 each.
-                        int _count = Utilities.charCount(msg);
-                        if (_count <= 113)
+                        int length = Utilities.charCount(msg);
+                        if (length <= 113)
                         {
                             count++;
                         }
                         else
                         {
-                            int _tmpCntr = _count;
-                            _tmpCntr = _tmpCntr - 113;
+                            int remainLen = length;
+                            remainLen = remainLen - 113;
                             count++;
-                            if (_tmpCntr <= 122)
+                            if (remainLen <= 122)
                             {
                                 count++;
                             }
                             else
                             {
-                                _tmpCntr = _tmpCntr - 122;
+                                remainLen = remainLen - 122;
                                 count++;
-                                while (_tmpCntr >= 128)
+                                while (remainLen >= 128)
                                 {
-                                    _tmpCntr = _tmpCntr - 128;
+                                    remainLen = remainLen - 128;
                                     count++;
                                 }
-                                if (_tmpCntr > 0 && _tmpCntr <= 128)
+                                if (remainLen > 0 && remainLen <= 128)
                                 {
                                     count++;
                                 }
                             }
                         }
 
-                        lblBulkMsgCnt.Text = _count + " : " + count + " SMS Message(s)";
+                        lblBulkMsgCnt.Text = length + " : " + count + " SMS Message(s)";
                         Utilities.msgCount = count.ToString();
 
                     }   
@@ -351,8 +351,8 @@ namespace BulkSmsDesktop
                     // so both must have the same row count. With no DataSource bound, dt is null.
                     for (int j = 0; j < ListTag.Items.Count; j++)
                     {
-                        string var = dt.Rows[j][0].ToString();
-                        str = str.Replace("[" + var + "]", "[tag" + (j + 1) + "]");
+                        string columnName = dt.Rows[j][0].ToString();
+                        str = str.Replace("[" + columnName + "]", "[tag" + (j + 1) + "]");
                     }
                     this.InnerMessage = str;
                 }
@@ -375,41 +375,41 @@ namespace BulkSmsDesktop
                     lblBulkMsgCnt.Visible = true;
                     // charCount can come out above Text.Length, so the cap below works on the
                     // counted value, not on the raw length, and cuts when the excess fits the text.
-                    int _count = Utilities.charCount(txtBulkMsg.Text);
-                    if (_count >= 1000 && _count - 1000 <= txtBulkMsg.Text.Length)
+                    int length = Utilities.charCount(txtBulkMsg.Text);
+                    if (length >= 1000 && length - 1000 <= txtBulkMsg.Text.Length)
                     {
                         // The text is cut so the counted length comes down to 1000. Example: 990
                         // chars counting as 1005 are cut to 1000-(1005-990) = 985 chars. The
                         // assignment raises this handler again, and the count is taken again on
                         // the next line.
-                        txtBulkMsg.Text = txtBulkMsg.Text.Substring(0, 1000 - (_count - txtBulkMsg.Text.Length));
+                        txtBulkMsg.Text = txtBulkMsg.Text.Substring(0, 1000 - (length - txtBulkMsg.Text.Length));
                     }
-                    _count = Utilities.charCount(txtBulkMsg.Text);
+                    length = Utilities.charCount(txtBulkMsg.Text);
                     // Above 160, parts are counted at 153 each, rounding up. Example: 320 gives
                     // 320/153 = 2 with 14 left over, so 3 parts. Up to 160 it is always 1 part,
                     // and empty text hides the label.
-                    int _count1 = _count % 153;
-                    int _count2 = _count / 153;
-                    if (_count > 160)
+                    int remainder = length % 153;
+                    int parts = length / 153;
+                    if (length > 160)
                     {
-                        if (_count1 != 0)
+                        if (remainder != 0)
                         {
-                            _count2++;
+                            parts++;
                         }
 
-                        lblBulkMsgCnt.Text = _count + " : " + _count2 + " SMS Message(s)";
+                        lblBulkMsgCnt.Text = length + " : " + parts + " SMS Message(s)";
                     }
                     else
                     {
-                        if (_count == 0)
+                        if (length == 0)
                         {
                             lblBulkMsgCnt.Visible = false;
                         }
                         else
-                            lblBulkMsgCnt.Text = _count + " : 1 SMS Message(s)";
+                            lblBulkMsgCnt.Text = length + " : 1 SMS Message(s)";
                     }   
                     // The count sent is the one shown, a single part included.
-                    Utilities.msgCount = (_count > 160 ? _count2 : 1).ToString();
+                    Utilities.msgCount = (length > 160 ? parts : 1).ToString();
                 }
                 else
                 {
@@ -420,8 +420,8 @@ namespace BulkSmsDesktop
                     DataTable dt = (DataTable)ListTag.DataSource;
                     for (int j = 0; j < ListTag.Items.Count; j++)
                     {
-                        string var = dt.Rows[j][0].ToString();
-                        str = str.Replace("[" + var + "]", "[tag" + (j + 1) + "]");
+                        string columnName = dt.Rows[j][0].ToString();
+                        str = str.Replace("[" + columnName + "]", "[tag" + (j + 1) + "]");
                     }
                     this.InnerMessage = str;
                 }

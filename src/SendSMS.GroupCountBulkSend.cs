@@ -116,23 +116,23 @@ namespace BulkSmsDesktop
                 this.txtgrpMsg.ReadOnly = false;
                 this.lblgrpmsgcnt.Visible = true;                
                 int strlenth = Utilities.charCount(txtgrpMsg.Text);                
-                int strMsg = 0;
-                int rMsg = 0;
+                int utfCount = 0;
+                int remainder = 0;
                 int msgs = 0;
                 // Each character is weighted 4, so 70 characters (280) fit in one message. Beyond
                 // that, parts of 268 apply. Example: 71 characters gives 284, which is 1 remainder
                 // 16, so 2 messages.
-                strMsg = strlenth * 4;
+                utfCount = strlenth * 4;
                 // Zero length falls through to the else branch and shows 0 messages.
-                if (strMsg <= 280 && strMsg != 0)
+                if (utfCount <= 280 && utfCount != 0)
                 {
                     lblgrpmsgcnt.Text = strlenth  + " : 1 SMS Message(s)";
                 }
                 else
                 {
-                    rMsg = strMsg % 268;
-                    msgs = strMsg / 268;
-                    if (rMsg != 0)
+                    remainder = utfCount % 268;
+                    msgs = utfCount / 268;
+                    if (remainder != 0)
                     {
                         msgs++;
                     }
@@ -412,7 +412,7 @@ namespace BulkSmsDesktop
                         tw = new XmlTextWriter(path, System.Text.Encoding.UTF8);
                         tw.WriteStartDocument();
                         tw.WriteStartElement("Personalise");
-                        foreach (DataRow rReader in TableContact.Rows)
+                        foreach (DataRow row in TableContact.Rows)
                         {
                             tw.WriteRaw("<Data>");
                             for (int i = 0; i < TableContact.Columns.Count; i++)
@@ -420,7 +420,7 @@ namespace BulkSmsDesktop
                                 string strText = arrText[i].ToString();
                                 // Each column name becomes an element name, encoded where XML needs
                                 // it, and each cell value is escaped inside it.
-                                tw.WriteRaw("<" + XmlConvert.EncodeLocalName(strText.Trim()) + ">" + System.Security.SecurityElement.Escape(rReader[i].ToString()) + "</" + XmlConvert.EncodeLocalName(strText.Trim()) + ">");
+                                tw.WriteRaw("<" + XmlConvert.EncodeLocalName(strText.Trim()) + ">" + System.Security.SecurityElement.Escape(row[i].ToString()) + "</" + XmlConvert.EncodeLocalName(strText.Trim()) + ">");
                             }
                             tw.WriteRaw("</Data>");
                         }
@@ -489,12 +489,12 @@ namespace BulkSmsDesktop
                         tw = new XmlTextWriter(path, System.Text.Encoding.UTF8);
                         tw.WriteStartDocument();
                         tw.WriteStartElement("Personalise");
-                        foreach (DataRow rReader in TableContact.Rows)
+                        foreach (DataRow row in TableContact.Rows)
                         {
                             tw.WriteRaw("<Data>");
                             for (int i = 0; i < TableContact.Columns.Count; i++)
                             {
-                                tw.WriteRaw("<" + XmlConvert.EncodeLocalName(arrText[i].ToString()) + ">" + System.Security.SecurityElement.Escape(rReader[i].ToString()) + "</" + XmlConvert.EncodeLocalName(arrText[i].ToString()) + ">");
+                                tw.WriteRaw("<" + XmlConvert.EncodeLocalName(arrText[i].ToString()) + ">" + System.Security.SecurityElement.Escape(row[i].ToString()) + "</" + XmlConvert.EncodeLocalName(arrText[i].ToString()) + ">");
                             }
                             tw.WriteRaw("</Data>");
                         }
@@ -609,11 +609,11 @@ namespace BulkSmsDesktop
                         tw = new XmlTextWriter(path, System.Text.Encoding.UTF8);
                         tw.WriteStartDocument();
                         tw.WriteStartElement("bulkMess");
-                        foreach (string msg in arrText)
+                        foreach (string number in arrText)
                         {
                             // Each line becomes one number element as it stands, with no trimming
                             // or validation here.
-                            tw.WriteRaw("<sMobile><number>" + msg + "</number></sMobile>");
+                            tw.WriteRaw("<sMobile><number>" + number + "</number></sMobile>");
                         }
                         tw.WriteEndElement();
                         tw.Close();

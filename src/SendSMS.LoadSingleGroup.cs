@@ -150,22 +150,22 @@ namespace BulkSmsDesktop
                     }
                     else if (XmlString == "0"&& HeaderText !="0")
                     {
-                        DataTable dtt1 = new DataTable();
+                        DataTable table = new DataTable();
                         DataColumn col = new DataColumn("sSender");
-                        dtt1.Columns.Add(col);
-                        DataRow selectRow = dtt1.NewRow();
+                        table.Columns.Add(col);
+                        DataRow selectRow = table.NewRow();
                         selectRow[0] = "--- Select ---";
-                        dtt1.Rows.Add(selectRow);
+                        table.Rows.Add(selectRow);
 
-                        DataRow headerRow = dtt1.NewRow();
+                        DataRow headerRow = table.NewRow();
                         // This runs exactly once, so only column 0 gets the header text.
                         for (int i = 0; i < 1; i++)
                         {
                             headerRow[i] = HeaderText;
                         }
-                        dtt1.Rows.Add(headerRow);
+                        table.Rows.Add(headerRow);
 
-                        ddSender.DataSource = dtt1;
+                        ddSender.DataSource = table;
                         ddSender.DisplayMember = "sSender";
                         ddSender.SelectedItem = "--- Select ---";
 
