@@ -624,7 +624,7 @@ namespace BulkSmsDesktop
 
             for (int i = 0; i < chars.Length; i++)
             {
-                int intchtemp = (int)chars[i];
+                int intchtemp = chars[i];
                 string stringnum = intchtemp.ToString("X");
 
                 if (stringnum.Length == 1)

@@ -54,12 +54,7 @@ namespace BulkSmsDesktop
                     lblgrpmsgcnt.Text = strlenth + " : " + i + " SMS Message(s)";
                 }
                 else
-                    if (strlenth == 0)
-                    {
-                        lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
-                    }
-                    else
-                        lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
+                    lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
                 // The count sent is the one shown, a single part included.
                 Utilities.msgCount = (strlenth > 160 ? i : 1).ToString();
 
@@ -93,12 +88,7 @@ namespace BulkSmsDesktop
                     lblgrpmsgcnt.Text = strlenth + " : " + i + " SMS Message(s)";
                 }
                 else
-                    if (strlenth == 0)
-                    {
-                        lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
-                    }
-                    else
-                        lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
+                    lblgrpmsgcnt.Text = strlenth + " : 1 SMS Message(s)";
                 Utilities.msgCount = (strlenth > 160 ? i : 1).ToString();
             }
             else if(ddgrpMsgType.SelectedItem.ToString() == "Arabic")
@@ -369,7 +359,7 @@ namespace BulkSmsDesktop
                                 {
                                     // Repeated header names make Columns.Add throw
                                     // DuplicateNameException.
-                                    ds.Tables[0].Columns.Add(s, System.Type.GetType("System.String"));
+                                    ds.Tables[0].Columns.Add(s, typeof(string));
                                 }
                                 // The first column is always renamed "Number", whatever its header
                                 // said.
@@ -455,7 +445,7 @@ namespace BulkSmsDesktop
                                 //Coulmns
                                 foreach (String s in Splitline)
                                 {
-                                    ds.Tables[0].Columns.Add(s, System.Type.GetType("System.String"));
+                                    ds.Tables[0].Columns.Add(s, typeof(string));
                                 }
                                 ds.Tables[0].Columns[0].ColumnName = "Number";
                                 isCsvHeader = false;

@@ -158,11 +158,7 @@ namespace BulkSmsDesktop
                         table.Rows.Add(selectRow);
 
                         DataRow headerRow = table.NewRow();
-                        // This runs exactly once, so only column 0 gets the header text.
-                        for (int i = 0; i < 1; i++)
-                        {
-                            headerRow[i] = HeaderText;
-                        }
+                        headerRow[0] = HeaderText;
                         table.Rows.Add(headerRow);
 
                         ddSender.DataSource = table;

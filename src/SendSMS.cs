@@ -152,11 +152,7 @@ namespace BulkSmsDesktop
                                 dtSource1.Rows.Add(RowName);
 
                                 DataRow row = dtSource1.NewRow();
-                                // The loop runs exactly once, filling column 0, the only column.
-                                for (int i = 0; i < 1; i++)
-                                {
-                                    row[i] = HeaderText;
-                                }
+                                row[0] = HeaderText;
                                 dtSource1.Rows.Add(row);
 
                                 ddSender.DataSource = dtSource1;
@@ -357,10 +353,7 @@ namespace BulkSmsDesktop
                                 RowName[0] = "--- Select ---";
                                 dtSource1.Rows.Add(RowName);
                                 DataRow row = dtSource1.NewRow();
-                                for (int i = 0; i < 1; i++)
-                                {
-                                    row[i] = HeaderText;
-                                }
+                                row[0] = HeaderText;
                                 dtSource1.Rows.Add(row);
                                 ddBulkSender.DataSource = dtSource1;
                                 ddBulkSender.DisplayMember = "sSender";
@@ -565,10 +558,7 @@ namespace BulkSmsDesktop
                                 dtSource1.Rows.Add(RowName);
 
                                 DataRow row = dtSource1.NewRow();
-                                for (int i = 0; i < 1; i++)
-                                {
-                                    row[i] = HeaderText;
-                                }
+                                row[0] = HeaderText;
                                 dtSource1.Rows.Add(row);
                                 ddGrpSender.DataSource = dtSource1;
                                 ddGrpSender.DisplayMember = "sSender";
