@@ -113,14 +113,14 @@ namespace BulkSmsDesktop
                             }
                             // The placeholder row is added first so it sits at index 0, ahead of
                             // any real sender.
-                            DataRow RowName = dtSource1.NewRow();
-                            RowName[0] = "--- Select ---";
-                            dtSource1.Rows.Add(RowName);
+                            DataRow selectRow = dtSource1.NewRow();
+                            selectRow[0] = "--- Select ---";
+                            dtSource1.Rows.Add(selectRow);
 
-                            DataRow RowName1 = dtSource1.NewRow();
-                            RowName1[0] = HeaderText;
+                            DataRow headerRow = dtSource1.NewRow();
+                            headerRow[0] = HeaderText;
                             if (HeaderText != "0")
-                                dtSource1.Rows.Add(RowName1);
+                                dtSource1.Rows.Add(headerRow);
 
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
@@ -147,9 +147,9 @@ namespace BulkSmsDesktop
                                 DataTable dtSource1 = new DataTable();
                                 DataColumn column = new DataColumn("sSender");
                                 dtSource1.Columns.Add(column);
-                                DataRow RowName = dtSource1.NewRow();
-                                RowName[0] = "--- Select ---";
-                                dtSource1.Rows.Add(RowName);
+                                DataRow selectRow = dtSource1.NewRow();
+                                selectRow[0] = "--- Select ---";
+                                dtSource1.Rows.Add(selectRow);
 
                                 DataRow row = dtSource1.NewRow();
                                 row[0] = HeaderText;
@@ -216,9 +216,9 @@ namespace BulkSmsDesktop
                             DataTable dtSource1 = new DataTable();
                             DataColumn column = new DataColumn("sSender");
                             dtSource1.Columns.Add(column);
-                            DataRow RowName = dtSource1.NewRow();
-                            RowName[0] = "--- Select ---";
-                            dtSource1.Rows.Add(RowName);
+                            DataRow selectRow = dtSource1.NewRow();
+                            selectRow[0] = "--- Select ---";
+                            dtSource1.Rows.Add(selectRow);
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
                                 DataRow row = dtSource1.NewRow();
@@ -320,13 +320,13 @@ namespace BulkSmsDesktop
                                 DataColumn column = new DataColumn(ds.Tables["Sender"].Columns[i].ToString());
                                 dtSource1.Columns.Add(column);
                             }
-                            DataRow RowName = dtSource1.NewRow();
-                            RowName[0] = "--- Select ---";
-                            dtSource1.Rows.Add(RowName);
-                            DataRow RowName1 = dtSource1.NewRow();
-                            RowName1[0] = HeaderText;
+                            DataRow selectRow = dtSource1.NewRow();
+                            selectRow[0] = "--- Select ---";
+                            dtSource1.Rows.Add(selectRow);
+                            DataRow headerRow = dtSource1.NewRow();
+                            headerRow[0] = HeaderText;
                             if (HeaderText != "0")
-                                dtSource1.Rows.Add(RowName1);
+                                dtSource1.Rows.Add(headerRow);
 
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
@@ -349,9 +349,9 @@ namespace BulkSmsDesktop
                                 DataTable dtSource1 = new DataTable();
                                 DataColumn column = new DataColumn("sSender");
                                 dtSource1.Columns.Add(column);
-                                DataRow RowName = dtSource1.NewRow();
-                                RowName[0] = "--- Select ---";
-                                dtSource1.Rows.Add(RowName);
+                                DataRow selectRow = dtSource1.NewRow();
+                                selectRow[0] = "--- Select ---";
+                                dtSource1.Rows.Add(selectRow);
                                 DataRow row = dtSource1.NewRow();
                                 row[0] = HeaderText;
                                 dtSource1.Rows.Add(row);
@@ -412,9 +412,9 @@ namespace BulkSmsDesktop
                             DataTable dtSource1 = new DataTable();
                             DataColumn column = new DataColumn("sSender");
                             dtSource1.Columns.Add(column);
-                            DataRow RowName = dtSource1.NewRow();
-                            RowName[0] = "--- Select ---";
-                            dtSource1.Rows.Add(RowName);
+                            DataRow selectRow = dtSource1.NewRow();
+                            selectRow[0] = "--- Select ---";
+                            dtSource1.Rows.Add(selectRow);
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
                                 DataRow row = dtSource1.NewRow();
@@ -524,13 +524,13 @@ namespace BulkSmsDesktop
                                 DataColumn column = new DataColumn(ds.Tables["Sender"].Columns[i].ToString());
                                 dtSource1.Columns.Add(column);
                             }
-                            DataRow RowName = dtSource1.NewRow();
-                            RowName[0] = "--- Select ---";
-                            dtSource1.Rows.Add(RowName);
-                            DataRow RowName1 = dtSource1.NewRow();
-                            RowName1[0] = HeaderText;
+                            DataRow selectRow = dtSource1.NewRow();
+                            selectRow[0] = "--- Select ---";
+                            dtSource1.Rows.Add(selectRow);
+                            DataRow headerRow = dtSource1.NewRow();
+                            headerRow[0] = HeaderText;
                             if (HeaderText != "0")
-                                dtSource1.Rows.Add(RowName1);
+                                dtSource1.Rows.Add(headerRow);
 
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
@@ -553,9 +553,9 @@ namespace BulkSmsDesktop
                                 DataTable dtSource1 = new DataTable();
                                 DataColumn column = new DataColumn("sSender");
                                 dtSource1.Columns.Add(column);
-                                DataRow RowName = dtSource1.NewRow();
-                                RowName[0] = "--- Select ---";
-                                dtSource1.Rows.Add(RowName);
+                                DataRow selectRow = dtSource1.NewRow();
+                                selectRow[0] = "--- Select ---";
+                                dtSource1.Rows.Add(selectRow);
 
                                 DataRow row = dtSource1.NewRow();
                                 row[0] = HeaderText;
@@ -617,9 +617,9 @@ namespace BulkSmsDesktop
                             DataTable dtSource1 = new DataTable();
                             DataColumn column = new DataColumn("sSender");
                             dtSource1.Columns.Add(column);
-                            DataRow RowName = dtSource1.NewRow();
-                            RowName[0] = "--- Select ---";
-                            dtSource1.Rows.Add(RowName);
+                            DataRow selectRow = dtSource1.NewRow();
+                            selectRow[0] = "--- Select ---";
+                            dtSource1.Rows.Add(selectRow);
                             for (int i = 0; i < ds.Tables["Sender"].Rows.Count; i++)
                             {
                                 DataRow row = dtSource1.NewRow();
